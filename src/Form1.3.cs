@@ -271,7 +271,7 @@ namespace Pouch
                     {
                         destPoints = new PointF[] { frontData.LD, frontData.LU, frontData.RD };
                     }
-                    gr.DrawImage(picture, destPoints);
+                    DrawImageMillimeter(gr, picture, destPoints);
                 }
                 // The top-left goes to RU and the top-right to RD, so the picture is turned 90°
                 // clockwise.
@@ -302,7 +302,7 @@ namespace Pouch
                     {
                         destPoints = new PointF[] { frontData.RU, frontData.RD, frontData.LU };
                     }
-                    gr.DrawImage(picture, destPoints);
+                    DrawImageMillimeter(gr, picture, destPoints);
                 }
                 // The top-left goes to RD and the top-right to LD, so the picture is turned 180°.
                 if (frontData.PicRotate == 3)
@@ -332,7 +332,7 @@ namespace Pouch
                     {
                         destPoints = new PointF[] { frontData.RD, frontData.LD, frontData.RU };
                     }
-                    gr.DrawImage(picture, destPoints);
+                    DrawImageMillimeter(gr, picture, destPoints);
                 }
             }
 
@@ -504,11 +504,11 @@ namespace Pouch
                 {
                     // The label's top-left is 12 mm in from the front panel's right edge, lowered
                     // by half the gusset dip.
-                    gr.DrawImage(nosiImageList.Images[0], frontData.RU.X - 12f, frontData.LU.Y + topOffset / 2f + 3f);
+                    DrawImageMillimeter(gr, nosiImageList.Images[0], frontData.RU.X - 12f, frontData.LU.Y + topOffset / 2f + 3f);
                 }
                 else
                 {
-                    gr.DrawImage(nosiImageList.Images[1], frontData.RU.X - 12f, frontData.LU.Y + topOffset / 2f + 3f);
+                    DrawImageMillimeter(gr, nosiImageList.Images[1], frontData.RU.X - 12f, frontData.LU.Y + topOffset / 2f + 3f);
                 }
             }
 
@@ -541,26 +541,26 @@ namespace Pouch
                     case 0:
                         // Each knot image is placed with its left edge 17 mm left of the panel
                         // centre. The vertical offset depends on the image's height.
-                        gr.DrawImage(mizuhikiImageList.Images[0], centerX - 17f, centerY - 11f);
+                        DrawImageMillimeter(gr, mizuhikiImageList.Images[0], centerX - 17f, centerY - 11f);
                         break;
                     case 1:
-                        gr.DrawImage(mizuhikiImageList.Images[1], centerX - 17f, centerY - 14f);
+                        DrawImageMillimeter(gr, mizuhikiImageList.Images[1], centerX - 17f, centerY - 14f);
                         break;
                     case 2:
                         DrawMizuhikiCord(gr, cordPen, redPen, outline, centerX, centerY, halfWidth, 5f);
                         gr.FillPolygon(whiteBrush, foldMask);
-                        gr.DrawImage(mizuhikiImageList.Images[2], centerX - 17f, centerY - 21.5f);
+                        DrawImageMillimeter(gr, mizuhikiImageList.Images[2], centerX - 17f, centerY - 21.5f);
                         break;
                     case 3:
-                        gr.DrawImage(mizuhikiImageList.Images[3], centerX - 17f, centerY - 11f);
+                        DrawImageMillimeter(gr, mizuhikiImageList.Images[3], centerX - 17f, centerY - 11f);
                         break;
                     case 4:
-                        gr.DrawImage(mizuhikiImageList.Images[4], centerX - 17f, centerY - 14f);
+                        DrawImageMillimeter(gr, mizuhikiImageList.Images[4], centerX - 17f, centerY - 14f);
                         break;
                     case 5:
                         DrawMizuhikiCord(gr, cordPen, redPen, outline, centerX, centerY, halfWidth, 5f);
                         gr.FillPolygon(whiteBrush, foldMask);
-                        gr.DrawImage(mizuhikiImageList.Images[5], centerX - 17f, centerY - 21.5f);
+                        DrawImageMillimeter(gr, mizuhikiImageList.Images[5], centerX - 17f, centerY - 21.5f);
                         break;
                     case 6:
                         //赤一色の水引
@@ -577,7 +577,7 @@ namespace Pouch
                             }
                         }
                         gr.FillPolygon(whiteBrush, foldMask);
-                        gr.DrawImage(mizuhikiImageList.Images[6], centerX - 17f, centerY - 12f);
+                        DrawImageMillimeter(gr, mizuhikiImageList.Images[6], centerX - 17f, centerY - 12f);
                         break;
                 }
             }
@@ -609,7 +609,7 @@ namespace Pouch
             }
             if (pouchData.type)
             {
-                gr.DrawImage(canvas, pouchData.width * 2f + 10f, 0f);
+                DrawImageMillimeter(gr, canvas, pouchData.width * 2f + 10f, 0f);
             }
             DrawShowBox.Image = canvas;
 
@@ -619,7 +619,7 @@ namespace Pouch
             Graphics printGr = Graphics.FromImage(printBitmap);
             printGr.PageUnit = GraphicsUnit.Millimeter;
             printGr.PageScale = 1f;
-            printGr.DrawImage(canvas, printX, printY);
+            DrawImageMillimeter(printGr, canvas, printX, printY);
             DrawShowBox.Image = printBitmap;
             printGr.Dispose();
             // The print margins come from the same millimetre offsets, converted with the screen

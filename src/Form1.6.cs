@@ -1,0 +1,92 @@
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace Pouch
+{
+    public partial class Form1 : Form
+    {
+        /// <summary>
+        /// 袋の面
+        /// </summary>
+        public enum Face
+        {
+            Front
+        }
+
+        /// <summary>
+        /// The pouchData twin of ObjectFromFrontData: puts every pouchData value into the controls
+        /// that show it and recolours the chosen pattern. It does not redraw.
+        /// </summary>
+        public void ObjectFrompouchData()
+        {
+            // The type comes first, because it sets the width maximum that the size must fit in.
+            if (pouchData.type)
+            {
+                typeNameLabel.ForeColor = Color.DeepPink;
+                typeNameLabel.Text = "箸袋";
+                pouchTypeLabel.ImageIndex = 1;
+                widthNumeric.Maximum = 45;
+            }
+            else
+            {
+                typeNameLabel.ForeColor = Color.Black;
+                typeNameLabel.Text = "ポチ袋";
+                pouchTypeLabel.ImageIndex = 0;
+                widthNumeric.Maximum = 95;
+            }
+            widthNumeric.Value = (decimal)pouchData.width;
+            heightNumeric.Value = (decimal)pouchData.height;
+
+            lineColorPanel.BackColor = Color.FromArgb(pouchData.lineColorPanel_R, pouchData.lineColorPanel_G, pouchData.lineColorPanel_B);
+            bendColorPanel.BackColor = Color.FromArgb(pouchData.bendLineColorPanel_R, pouchData.bendLineColorPanel_G, pouchData.bendLineColorPanel_B);
+            colorPanel.BackColor = Color.FromArgb(pouchData.colorPanel_R, pouchData.colorPanel_G, pouchData.colorPanel_B);
+            patternColor1Panel.BackColor = Color.FromArgb(pouchData.patternColor1Panel_R, pouchData.patternColor1Panel_G, pouchData.patternColor1Panel_B);
+            patternColor2Panel.BackColor = Color.FromArgb(pouchData.patternColor2Panel_R, pouchData.patternColor2Panel_G, pouchData.patternColor2Panel_B);
+
+            paintCheckBox.Checked = pouchData.paintEnabled;
+            patternCheckBox.Checked = pouchData.patternEnabled;
+            // pattRotate is stored negated, see RotateUpDown_ValueChanged.
+            rotateUpDown.Value = (decimal)-pouchData.pattRotate;
+
+            // Same numbering as OpenData: 0..99 first list, 100..199 second, 200 and up third.
+            ListViewItem item;
+            if (pouchData.patternNo < 100)
+            {
+                item = patternListBox.Items[pouchData.patternNo];
+            }
+            else if (pouchData.patternNo < 200)
+            {
+                item = patternListBox2.Items[pouchData.patternNo - 100];
+            }
+            else
+            {
+                item = patternListBox3.Items[pouchData.patternNo - 200];
+            }
+            PatternChange(item.ImageIndex);
+        }
+
+        /// <summary>
+        /// DrawImage(image, x, y) on a graphics whose page unit is the millimetre: one image pixel
+        /// to one pixel of the target. Mono's libgdiplus would take the pixel count as millimetres
+        /// and draw the image about four times too large.
+        /// </summary>
+        private static void DrawImageMillimeter(Graphics gr, Image image, float x, float y)
+        {
+            gr.DrawImage(image, x, y, image.Width * 25.4f / gr.DpiX, image.Height * 25.4f / gr.DpiY);
+        }
+
+        /// <summary>
+        /// DrawImage(image, destPoints) on a millimetre graphics: the upper-left, upper-right and
+        /// lower-left corners go to the three points. libgdiplus misplaces these points when the
+        /// page unit is not Pixel, so the mapping is set as a transform instead.
+        /// </summary>
+        private static void DrawImageMillimeter(Graphics gr, Image image, PointF[] destPoints)
+        {
+            GraphicsState state = gr.Save();
+            gr.MultiplyTransform(new Matrix(new RectangleF(0f, 0f, image.Width, image.Height), destPoints));
+            gr.DrawImage(image, 0f, 0f, image.Width, image.Height);
+            gr.Restore(state);
+        }
+    }
+}

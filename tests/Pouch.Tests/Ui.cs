@@ -1,0 +1,177 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Pouch;
+using Xunit;
+
+// One form at a time: the tests drive WinForms on the thread that runs them.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Drives Form1 as a user would: clicks its controls, so the handlers run through the wiring of
+/// InitializeComponent, and answers the modal dialogs that a step opens.
+/// </summary>
+static class Ui
+{
+    const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+    /// <summary>Starts the program's main window as Main does, and shows it.</summary>
+    public static Form1 Start()
+    {
+        Form1 form = new Form1();
+        form.Show();
+        Application.DoEvents();
+        return form;
+    }
+
+    public static T Get<T>(object owner, string name)
+    {
+        for (Type type = owner.GetType(); type != null; type = type.BaseType)
+        {
+            FieldInfo field = type.GetField(name, Members | BindingFlags.DeclaredOnly);
+            if (field != null)
+            {
+                return (T)field.GetValue(owner);
+            }
+        }
+        throw new MissingFieldException(owner.GetType().Name, name);
+    }
+
+    public static object Call(object owner, string name, params object[] args)
+    {
+        try
+        {
+            return owner.GetType().GetMethod(name, Members).Invoke(owner, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    /// <summary>A click on any control or menu item, through its Click event.</summary>
+    public static void Click(Form1 form, string name)
+    {
+        object target = Get<object>(form, name);
+        if (target is ToolStripItem item)
+        {
+            item.PerformClick();
+        }
+        else
+        {
+            Call(target, "OnClick", EventArgs.Empty);
+        }
+        Application.DoEvents();
+    }
+
+    /// <summary>Selects an item of a list and clicks it.</summary>
+    public static void ClickItem(Form1 form, string list, int index)
+    {
+        Control control = Get<Control>(form, list);
+        if (control is ListView view)
+        {
+            view.Items[index].Selected = true;
+        }
+        else
+        {
+            ((ListBox)control).SelectedIndex = index;
+        }
+        Click(form, list);
+    }
+
+    /// <summary>
+    /// Runs answer on the dialog that find returns, once it is on screen. A dialog that is still
+    /// open after ten seconds is closed, so no test waits for a person.
+    /// </summary>
+    public static void WhenShown(Func<Form> find, Action<Form> answer)
+    {
+        Timer timer = new Timer() { Interval = 50 };
+        DateTime end = DateTime.Now.AddSeconds(10);
+        timer.Tick += (sender, e) =>
+        {
+            Form dialog = find();
+            if (dialog != null && dialog.Visible)
+            {
+                timer.Dispose();
+                answer(dialog);
+            }
+            else if (DateTime.Now > end)
+            {
+                timer.Dispose();
+                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    open.Close();
+                }
+            }
+        };
+        timer.Start();
+    }
+
+    /// <summary>The form of one of Form1's common dialogs (colour, font, file, print).</summary>
+    public static Func<Form> DialogOf(Form1 form, string dialog)
+    {
+        return () => Get<Form>(Get<CommonDialog>(form, dialog), "form");
+    }
+
+    /// <summary>Answers the next message box with the button that gives result.</summary>
+    public static void AnswerMessage(DialogResult result, Action<string> text = null)
+    {
+        WhenShown(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"), box =>
+        {
+            text?.Invoke(Get<string>(box, "msgbox_text"));
+            Get<Button[]>(box, "buttons").First(b => b != null && b.DialogResult == result).PerformClick();
+        });
+    }
+
+    /// <summary>Types a colour into the colour dialog and presses OK.</summary>
+    public static void AnswerColor(Form1 form, Color color)
+    {
+        ColorDialog dialog = Get<ColorDialog>(form, "colorDialog");
+        WhenShown(DialogOf(form, "colorDialog"), shown =>
+        {
+            Type(Get<TextBox>(dialog, "redTextBox"), color.R.ToString());
+            Type(Get<TextBox>(dialog, "greenTextBox"), color.G.ToString());
+            Type(Get<TextBox>(dialog, "blueTextBox"), color.B.ToString());
+            Get<Button>(dialog, "okButton").PerformClick();
+        });
+    }
+
+    /// <summary>Types a path into a file dialog and presses its open or save button.</summary>
+    public static void AnswerFile(Form1 form, string dialog, string path)
+    {
+        FileDialog fileDialog = Get<FileDialog>(form, dialog);
+        WhenShown(DialogOf(form, dialog), shown =>
+        {
+            Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+            Get<Button>(fileDialog, "openSaveButton").PerformClick();
+        });
+    }
+
+    static void Type(TextBox box, string text)
+    {
+        Call(box, "OnGotFocus", EventArgs.Empty);
+        Call(box, "OnKeyPress", new KeyPressEventArgs(text[0]));
+        box.Text = text;
+        Call(box, "OnLostFocus", EventArgs.Empty);
+    }
+
+    /// <summary>The pixel of the shown drawing at a point given in millimetres on the sheet.</summary>
+    public static Color Pixel(Form1 form, float x, float y)
+    {
+        Bitmap drawing = (Bitmap)Get<PictureBox>(form, "DrawShowBox").Image;
+        // DrawPouch shifts the drawing by printX, printY (5 mm) and keeps it at 100 dpi.
+        return drawing.GetPixel((int)Math.Round((x + 5f) * 100f / 25.4f), (int)Math.Round((y + 5f) * 100f / 25.4f));
+    }
+
+    public static string TempFile(string name)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "pouch-tests");
+        Directory.CreateDirectory(folder);
+        string path = Path.Combine(folder, name);
+        File.Delete(path);
+        return path;
+    }
+}
