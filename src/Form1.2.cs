@@ -89,8 +89,11 @@ namespace Pouch
 			this.StrPositionButtonSet(this.frontData.StrPosition, Form1.Face.Front);
 			// NumericUpDown.Value throws if the saved offset lies outside the control's
 			// Minimum–Maximum range.
-			this.strLeftSpaceNumeric.Value = (decimal)this.frontData.DifferencePoint.X;
-			this.strUpSpaceNumeric.Value = (decimal)this.frontData.DifferencePoint.Y;
+			// Each box's ValueChanged rebuilds DifferencePoint from both boxes, so the offset is
+			// copied first; otherwise setting X would replace Y with the old box value.
+			PointF differencePoint = this.frontData.DifferencePoint;
+			this.strLeftSpaceNumeric.Value = (decimal)differencePoint.X;
+			this.strUpSpaceNumeric.Value = (decimal)differencePoint.Y;
 			this.shadowCheckBox.Checked = this.frontData.StrShadowEnabled;
 			this.shadowColorPanel.BackColor = Color.FromArgb(this.frontData.StrShadowColorPanel_R, this.frontData.StrShadowColorPanel_G, this.frontData.StrShadowColorPanel_B);
 			// The same range rule applies to the shadow size.

@@ -339,9 +339,10 @@ namespace Pouch
                 // The stored degree is used directly as an image index on the label.
                 lightningLabel.ImageIndex = frontData.lightningDegree;
 
-                // The slider position is the pattern size minus 0.4, with the fraction dropped.
-                // Example: a size of 2.4 gives position 2.
-                pattSizeBar.Value = (int)(pouchData.pattSize - 0.4f);
+                // PattSizeFromTrackBar maps position p to the size 0.4 + 0.1 * p, so the position
+                // is (size - 0.4) * 10, rounded because 1.0 - 0.4 is not exactly 0.6 in float.
+                // Example: a size of 1.0 gives position 6.
+                pattSizeBar.Value = (int)Math.Round((pouchData.pattSize - 0.4f) * 10f);
 
                 if (frontData.StrEnabled == true)
                 {
@@ -381,6 +382,9 @@ namespace Pouch
 
                 // The stored sizes are floats, and the fraction is dropped when they are shown in
                 // the numeric boxes. Example: 65.7 is shown as 65.
+                // The widest maximum first, so a ポチ袋 width also fits while a 箸袋 is shown;
+                // ObjectFrompouchData then sets the maximum of the opened type.
+                widthNumeric.Maximum = 95;
                 widthNumeric.Value = (int)pouchData.width;
                 heightNumeric.Value = (int)pouchData.height;
 
@@ -454,8 +458,9 @@ namespace Pouch
 
             ObjectFrompouchData();
 
-            dataNoSaved = false;
+            // DrawPouch marks the design as unsaved, so the flag is cleared after it.
             DrawPouch();
+            dataNoSaved = false;
 
         }
 
@@ -837,12 +842,14 @@ namespace Pouch
                 typeNameLabel.Text = "箸袋";
                 pouchData.type = true;
                 pouchTypeLabel.ImageIndex = 1;
+                // The maximum is set before the value, so the new default width is within the
+                // allowed range when it is assigned. Lowering it clamps the shown width, and the
+                // ValueChanged handler writes that into pouchData.width, so it also comes before
+                // the default size below.
+                widthNumeric.Maximum = 45;
                 // A chopstick sleeve starts at 38 by 160, and its width can go up to 45.
                 pouchData.width = 38;
                 pouchData.height = 160;
-                // The maximum is set before the value, so the new default width is within the
-                // allowed range when it is assigned.
-                widthNumeric.Maximum = 45;
                 widthNumeric.Value = (int)pouchData.width;
                 heightNumeric.Value = (int)pouchData.height;
             }

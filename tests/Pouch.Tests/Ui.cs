@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -82,14 +83,10 @@ static class Ui
         Click(form, list);
     }
 
-    /// <summary>
-    /// Runs answer on the dialog that find returns, once it is on screen. A dialog that is still
-    /// open after ten seconds is closed, so no test waits for a person.
-    /// </summary>
+    /// <summary>Runs answer on the dialog that find returns, once it is on screen.</summary>
     public static void WhenShown(Func<Form> find, Action<Form> answer)
     {
         Timer timer = new Timer() { Interval = 50 };
-        DateTime end = DateTime.Now.AddSeconds(10);
         timer.Tick += (sender, e) =>
         {
             Form dialog = find();
@@ -98,16 +95,39 @@ static class Ui
                 timer.Dispose();
                 answer(dialog);
             }
-            else if (DateTime.Now > end)
+        };
+        timer.Start();
+        Watchdog.Start();
+    }
+
+    static readonly Dictionary<Form, DateTime> seen = new Dictionary<Form, DateTime>();
+
+    /// <summary>Closes any modal dialog that stays open for ten seconds, so no test waits for a person.</summary>
+    static readonly Timer Watchdog = MakeWatchdog();
+
+    static Timer MakeWatchdog()
+    {
+        Timer timer = new Timer() { Interval = 500 };
+        timer.Tick += (sender, e) =>
+        {
+            List<Form> modal = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList();
+            foreach (Form gone in seen.Keys.Except(modal).ToList())
             {
-                timer.Dispose();
-                foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                seen.Remove(gone);
+            }
+            foreach (Form open in modal)
+            {
+                if (!seen.ContainsKey(open))
+                {
+                    seen[open] = DateTime.Now;
+                }
+                else if (DateTime.Now - seen[open] > TimeSpan.FromSeconds(10))
                 {
                     open.Close();
                 }
             }
         };
-        timer.Start();
+        return timer;
     }
 
     /// <summary>The form of one of Form1's common dialogs (colour, font, file, print).</summary>

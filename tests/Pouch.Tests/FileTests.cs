@@ -1,0 +1,118 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Pouch;
+using Xunit;
+
+public class FileTests
+{
+    static void Save(Form1 form, string path)
+    {
+        Ui.AnswerFile(form, "dataSaveFileDialog", path);
+        Ui.Click(form, "保存ToolStripMenuItem");
+    }
+
+    static void Open(Form1 form, string path)
+    {
+        Ui.AnswerFile(form, "dataOpenFileDialog", path);
+        Ui.Click(form, "開くToolStripMenuItem");
+    }
+
+    [Fact]
+    public void SaveAndOpenRestoreEveryField()
+    {
+        Form1 form = Ui.Start();
+        string picture = Ui.TempFile("round.png");
+        new Bitmap(40, 20).Save(picture);
+        // Every saved field gets a value other than its default, within what the controls show.
+        byte channel = 10;
+        foreach (object data in new object[] { form.pouchData, form.frontData })
+        {
+            foreach (FieldInfo field in data.GetType().GetFields())
+            {
+                if (field.FieldType == typeof(byte)) field.SetValue(data, channel++);
+                if (field.FieldType == typeof(bool)) field.SetValue(data, true);
+            }
+        }
+        PouchData p = form.pouchData;
+        p.width = 40; p.height = 150; p.patternNo = 201; p.pattSize = 1.0f; p.pattRotate = -30f; p.patFileName = "柄.png";
+        FaceData f = form.frontData;
+        f.PicFileName = picture; f.PicPosition = 4; f.PicRotate = 2; f.PicRatio = false;
+        f.StrFont = new Font("IPAGothic", 14f, FontStyle.Bold | FontStyle.Underline);
+        f.Str = "寿"; f.StrPosition = 3; f.DifferencePoint = new PointF(2.5f, -3f); f.StrShadowDot = 2f;
+        f.GradeDirection = 2; f.nosiType = 1; f.mizuhikiType = 5; f.lightningDegree = 3;
+        string saved = Ui.TempFile("round.pbg");
+        Save(form, saved);
+        string[] before = Snapshot(form);
+
+        Ui.Click(form, "新規作成ToolStripMenuItem");
+        Assert.False(form.pouchData.type);
+        Open(form, saved);
+
+        Assert.Equal(before, Snapshot(form));
+        Assert.Equal("箸袋", Ui.Get<Label>(form, "typeNameLabel").Text);
+        Assert.Equal(40m, Ui.Get<NumericUpDown>(form, "widthNumeric").Value);
+        Assert.True(Ui.Get<ListView>(form, "patternListBox3").Items[1].Selected);
+        form.Dispose();
+    }
+
+    static string[] Snapshot(Form1 form)
+    {
+        FaceData f = form.frontData;
+        return new object[] { form.pouchData, f }.SelectMany(d => d.GetType().GetFields()
+            .Where(x => x.FieldType != typeof(PointF) && x.FieldType != typeof(Font) && x.Name != "lineSize" && x.Name != "StrHV")
+            .Select(x => x.Name + "=" + x.GetValue(d)))
+            .Concat(new[] { f.DifferencePoint.ToString(), f.StrFont.Name, f.StrFont.SizeInPoints + " " + f.StrFont.Style })
+            .ToArray();
+    }
+
+    [Fact]
+    public void OpeningADesignBringsBackItsPatternSize()
+    {
+        Form1 form = Ui.Start();
+        ProgressBar bar = Ui.Get<ProgressBar>(form, "pattSizeBar");
+        foreach (int position in new[] { 6, 12 })
+        {
+            Ui.Click(form, "新規作成ToolStripMenuItem");
+            Ui.Click(form, "patternCheckBox");
+            for (int i = 0; i < position; i++)
+            {
+                Ui.Click(form, "upButton");
+            }
+            Ui.Click(form, "drawButton");
+            string path = Ui.TempFile("size" + position + ".pbg");
+            Save(form, path);
+            Ui.Click(form, "新規作成ToolStripMenuItem");
+            Assert.Equal(0, bar.Value);
+
+            Open(form, path);
+            Assert.Equal(position, bar.Value);
+            Assert.Equal(form.PattSizeFromTrackBar(position), form.pouchData.pattSize);
+        }
+        form.Dispose();
+    }
+
+    [Fact]
+    public void TypeSwitchSetsEachKindsSizeAndWidthMaximum()
+    {
+        Form1 form = Ui.Start();
+        NumericUpDown width = Ui.Get<NumericUpDown>(form, "widthNumeric");
+        string envelope = Ui.TempFile("envelope.pbg");
+        Save(form, envelope);
+
+        Ui.Click(form, "pouchTypeLabel");
+        Assert.True(form.pouchData.type);
+        Assert.Equal(new[] { 38f, 160f }, new[] { form.pouchData.width, form.pouchData.height });
+        Assert.Equal(45m, width.Maximum);
+
+        // Opening a ポチ袋 design from the 箸袋 brings back its type, size and maximum.
+        Open(form, envelope);
+        Assert.False(form.pouchData.type);
+        Assert.Equal(65m, width.Value);
+        Assert.Equal(95m, width.Maximum);
+        form.Dispose();
+    }
+}
