@@ -381,7 +381,7 @@ namespace Pouch
                 Brush shadowBrush = new SolidBrush(shadowColor);
                 Brush frameBrush = new SolidBrush(frameColor);
                 PointF strPoint = new PointF(0f, 0f);
-                SizeF strSize = gr.MeasureString(frontData.Str, frontData.StrFont);
+                SizeF strSize = MeasureStringMillimeter(gr, frontData.Str, frontData.StrFont);
                 StringFormat strFormat = new StringFormat() { LineAlignment = StringAlignment.Near };
                 GraphicsState state;
                 // When StrHV is false the text is vertical. The measured width and height are
@@ -421,7 +421,7 @@ namespace Pouch
                 {
                     if (frontData.StrShadowEnabled)
                     {
-                        gr.DrawString(frontData.Str, frontData.StrFont, shadowBrush, strPoint.X + frontData.StrShadowDot, strPoint.Y + frontData.StrShadowDot, strFormat);
+                        DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, shadowBrush, strPoint.X + frontData.StrShadowDot, strPoint.Y + frontData.StrShadowDot, strFormat);
                     }
                     if (frontData.StrFrameEnabled)
                     {
@@ -468,7 +468,7 @@ namespace Pouch
                     gr.RotateTransform(-90f);
                     if (frontData.StrShadowEnabled)
                     {
-                        gr.DrawString(frontData.Str, frontData.StrFont, shadowBrush, frontData.StrShadowDot, frontData.StrShadowDot, strFormat);
+                        DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, shadowBrush, frontData.StrShadowDot, frontData.StrShadowDot, strFormat);
                     }
                     if (frontData.StrFrameEnabled)
                     {
@@ -476,7 +476,7 @@ namespace Pouch
                     }
                     if (frontData.StrShadowEnabled)
                     {
-                        gr.DrawString(frontData.Str, frontData.StrFont, shadowBrush, frontData.StrShadowDot, frontData.StrShadowDot, strFormat);
+                        DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, shadowBrush, frontData.StrShadowDot, frontData.StrShadowDot, strFormat);
                     }
                     if (frontData.StrFrameEnabled)
                     {
@@ -486,14 +486,14 @@ namespace Pouch
                         }
                     }
                     // The main text is drawn last so it sits on top of the shadow and frame.
-                    gr.DrawString(frontData.Str, frontData.StrFont, strBrush, 0f, 0f, strFormat);
+                    DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, strBrush, 0f, 0f, strFormat);
                     gr.Restore(state);
                 }
                 else
                 {
                     // This path draws the main text for vertical text, and for horizontal text
                     // that is not rotated.
-                    gr.DrawString(frontData.Str, frontData.StrFont, strBrush, strPoint, strFormat);
+                    DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, strBrush, strPoint.X, strPoint.Y, strFormat);
                 }
             }
 
@@ -633,14 +633,14 @@ namespace Pouch
         //文字の縁取り：上下左右と斜めの8方向にずらして描く
         private void DrawStrFrame(Graphics gr, Brush frameBrush, StringFormat strFormat, float x, float y, float d)
         {
-            gr.DrawString(frontData.Str, frontData.StrFont, frameBrush, x - d, y, strFormat);
-            gr.DrawString(frontData.Str, frontData.StrFont, frameBrush, x, y - d, strFormat);
-            gr.DrawString(frontData.Str, frontData.StrFont, frameBrush, x + d, y, strFormat);
-            gr.DrawString(frontData.Str, frontData.StrFont, frameBrush, x, y + d, strFormat);
-            gr.DrawString(frontData.Str, frontData.StrFont, frameBrush, x + d, y + d, strFormat);
-            gr.DrawString(frontData.Str, frontData.StrFont, frameBrush, x - d, y - d, strFormat);
-            gr.DrawString(frontData.Str, frontData.StrFont, frameBrush, x + d, y - d, strFormat);
-            gr.DrawString(frontData.Str, frontData.StrFont, frameBrush, x - d, y + d, strFormat);
+            DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, frameBrush, x - d, y, strFormat);
+            DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, frameBrush, x, y - d, strFormat);
+            DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, frameBrush, x + d, y, strFormat);
+            DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, frameBrush, x, y + d, strFormat);
+            DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, frameBrush, x + d, y + d, strFormat);
+            DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, frameBrush, x - d, y - d, strFormat);
+            DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, frameBrush, x + d, y - d, strFormat);
+            DrawStringMillimeter(gr, frontData.Str, frontData.StrFont, frameBrush, x - d, y + d, strFormat);
         }
 
         //水引の紐：中央から左を銀(金)、右を赤で描く。gapは結び目部分の空き

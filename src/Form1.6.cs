@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -69,11 +70,15 @@ namespace Pouch
         /// <summary>
         /// DrawImage(image, x, y) on a graphics whose page unit is the millimetre: one image pixel
         /// to one pixel of the target. Mono's libgdiplus would take the pixel count as millimetres
-        /// and draw the image about four times too large.
+        /// and draw the image about four times too large; and it reads an image drawn onto itself
+        /// (the second 箸袋) while writing it, so the image is drawn from a copy.
         /// </summary>
         private static void DrawImageMillimeter(Graphics gr, Image image, float x, float y)
         {
-            gr.DrawImage(image, x, y, image.Width * 25.4f / gr.DpiX, image.Height * 25.4f / gr.DpiY);
+            using (Bitmap copy = new Bitmap(image))
+            {
+                gr.DrawImage(copy, x, y, image.Width * 25.4f / gr.DpiX, image.Height * 25.4f / gr.DpiY);
+            }
         }
 
         /// <summary>
@@ -87,6 +92,40 @@ namespace Pouch
             gr.MultiplyTransform(new Matrix(new RectangleF(0f, 0f, image.Width, image.Height), destPoints));
             gr.DrawImage(image, 0f, 0f, image.Width, image.Height);
             gr.Restore(state);
+        }
+
+        /// <summary>
+        /// MeasureString on a millimetre graphics. libgdiplus gives the size in pixels under any
+        /// page unit, so the text is measured in pixels and the size turned into millimetres.
+        /// </summary>
+        private static SizeF MeasureStringMillimeter(Graphics gr, string text, Font font)
+        {
+            gr.PageUnit = GraphicsUnit.Pixel;
+            SizeF size = gr.MeasureString(text, font);
+            gr.PageUnit = GraphicsUnit.Millimeter;
+            return new SizeF(size.Width * 25.4f / gr.DpiX, size.Height * 25.4f / gr.DpiY);
+        }
+
+        /// <summary>
+        /// DrawString from (x, y) in millimetres on a millimetre graphics, under its transform.
+        /// libgdiplus takes (x, y) as pixels under any page unit and draws no vertical text from a
+        /// point, so the text is drawn in pixel units from a moved origin. It also draws a
+        /// vertical line upward from its origin, so under Mono that line is moved down its length.
+        /// </summary>
+        private static void DrawStringMillimeter(Graphics gr, string text, Font font, Brush brush, float x, float y, StringFormat format)
+        {
+            GraphicsState state = gr.Save();
+            gr.TranslateTransform(x, y);
+            float[] m = gr.Transform.Elements;
+            gr.PageUnit = GraphicsUnit.Pixel;
+            gr.Transform = new Matrix(m[0], m[1], m[2], m[3], m[4] * gr.DpiX / 25.4f, m[5] * gr.DpiY / 25.4f);
+            if (Type.GetType("Mono.Runtime") != null && (format.FormatFlags & StringFormatFlags.DirectionVertical) != 0)
+            {
+                gr.TranslateTransform(0f, gr.MeasureString(text, font, PointF.Empty, format).Height);
+            }
+            gr.DrawString(text, font, brush, 0f, 0f, format);
+            gr.Restore(state);
+            gr.PageUnit = GraphicsUnit.Millimeter;
         }
     }
 }
