@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Pouch;
 using Xunit;
@@ -114,5 +115,153 @@ public class FileTests
         Assert.Equal(65m, width.Value);
         Assert.Equal(95m, width.Maximum);
         form.Dispose();
+    }
+
+    [Fact]
+    public void NewDesignOffersToSaveThenStartsAgain()
+    {
+        Form1 form = Ui.Start();
+        Ui.Click(form, "pouchTypeLabel");
+        Ui.Click(form, "drawButton");
+        string question = null;
+        string path = Ui.TempFile("before-new.pbg");
+        Ui.AnswerMessage(DialogResult.Yes, text => question = text);
+        Ui.AnswerFile(form, "dataSaveFileDialog", path);
+        Ui.Click(form, "新規作成ToolStripMenuItem");
+
+        Assert.Contains("保存されていません", question);
+        Assert.True(File.Exists(path));
+        Assert.False(form.pouchData.type);
+        Assert.Equal(new PointF(97.5f, 115f), form.frontData.RD);
+        Assert.False(Ui.Get<bool>(form, "dataNoSaved"));
+        form.Dispose();
+    }
+
+    [Fact]
+    public void CutShortFileIsRefusedAndTheDesignReset()
+    {
+        Form1 form = Ui.Start();
+        string whole = Ui.TempFile("whole.pbg");
+        Save(form, whole);
+        string cut = Ui.TempFile("cut.pbg");
+        File.WriteAllBytes(cut, File.ReadAllBytes(whole).Take(40).ToArray());
+        Ui.Get<NumericUpDown>(form, "widthNumeric").Value = 80;
+
+        string warning = null;
+        Ui.AnswerMessage(DialogResult.OK, text => warning = text);
+        Open(form, cut);
+
+        Assert.Contains("互換性がありません", warning);
+        Assert.Equal(65f, form.pouchData.width);
+        Assert.Equal(new PointF(97.5f, 15f), form.frontData.RU);
+        form.Dispose();
+    }
+
+    [Fact]
+    public void DrawingIsSavedAsAnImage()
+    {
+        Form1 form = Ui.Start();
+        Ui.Click(form, "drawButton");
+        string path = Ui.TempFile("drawing.png");
+        Ui.AnswerFile(form, "picSaveFileDialog", path);
+        Ui.Click(form, "画像保存ToolStripMenuItem");
+
+        Bitmap saved = new Bitmap(path);
+        Assert.Equal(Ui.Get<PictureBox>(form, "DrawShowBox").Image.Size, saved.Size);
+        Assert.Equal(Color.White.ToArgb(), saved.GetPixel(276, 276).ToArgb());
+        Assert.False(Ui.Get<bool>(form, "dataNoSaved"));
+        form.Dispose();
+    }
+
+    [Fact]
+    public void UnsavedFlagFollowsDrawSaveNewAndOpen()
+    {
+        Form1 form = Ui.Start();
+        Func<bool> unsaved = () => Ui.Get<bool>(form, "dataNoSaved");
+        Assert.False(unsaved());
+        Ui.Click(form, "drawButton");
+        Assert.True(unsaved());
+        string path = Ui.TempFile("flag.pbg");
+        Save(form, path);
+        Assert.False(unsaved());
+
+        Ui.Click(form, "drawButton");
+        Ui.AnswerMessage(DialogResult.No);
+        Ui.Click(form, "新規作成ToolStripMenuItem");
+        Assert.False(unsaved());
+
+        Ui.Click(form, "drawButton");
+        Ui.AnswerMessage(DialogResult.No);
+        Open(form, path);
+        Assert.False(unsaved());
+        form.Dispose();
+    }
+
+    [Fact]
+    public void ClosingAsksOnceAndSaves()
+    {
+        Form1 form = Ui.Start();
+        Ui.Click(form, "drawButton");
+        string path = Ui.TempFile("closing.pbg");
+        Ui.AnswerMessage(DialogResult.Yes);
+        Ui.AnswerFile(form, "dataSaveFileDialog", path);
+        form.Close();
+        Assert.True(File.Exists(path));
+        Assert.True(form.IsDisposed);
+    }
+
+    /// <summary>Runs a window on a thread of its own, as a second copy of the program would.</summary>
+    static void OnOwnThread(Action run)
+    {
+        Exception failure = null;
+        Thread thread = new Thread(() =>
+        {
+            try
+            {
+                run();
+            }
+            catch (Exception e)
+            {
+                failure = e;
+            }
+            finally
+            {
+                Ui.End();
+            }
+        });
+        thread.IsBackground = true;
+        thread.SetApartmentState(ApartmentState.STA);
+        thread.Start();
+        Assert.True(thread.Join(TimeSpan.FromSeconds(60)));
+        Assert.Null(failure);
+    }
+
+    [Fact]
+    public void ExitAsksOnlyOnce()
+    {
+        // Application.Exit ends the message loop of its thread, so this runs on a thread of its own.
+        Ui.End();
+        OnOwnThread(() =>
+        {
+            Form1 form = Ui.Start();
+            Ui.Click(form, "drawButton");
+            // A second question would stay unanswered, and the thread would not end in time.
+            int questions = 0;
+            Ui.AnswerMessage(DialogResult.No, text => questions++);
+            Ui.Click(form, "終了ToolStripMenuItem");
+            Assert.Equal(1, questions);
+            Assert.True(form.IsDisposed);
+        });
+    }
+
+    [Fact]
+    public void SecondCopyClosesItself()
+    {
+        Form1 first = Ui.Start();
+        Form1 second = null;
+        OnOwnThread(() => second = Ui.Start());
+        Assert.True(second.IsDisposed);
+        Assert.False(first.IsDisposed);
+        Ui.End();
     }
 }

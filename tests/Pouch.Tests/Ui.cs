@@ -4,7 +4,9 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Pouch;
 using Xunit;
 
@@ -19,13 +21,41 @@ static class Ui
 {
     const BindingFlags Members = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
+    [ThreadStatic]
+    static Form1 last;
+
     /// <summary>Starts the program's main window as Main does, and shows it.</summary>
     public static Form1 Start()
     {
-        Form1 form = new Form1();
-        form.Show();
+        End();
+        last = new Form1();
+        last.Show();
         Application.DoEvents();
-        return form;
+        return last;
+    }
+
+    /// <summary>
+    /// Ends this thread's last window as the end of its process would: the single-start mutex
+    /// that Form1_Load took is released, so the next test starts as a first copy.
+    /// </summary>
+    public static void End()
+    {
+        if (last != null)
+        {
+            using (Mutex mutex = new Mutex(false, "pouch"))
+            {
+                try
+                {
+                    mutex.ReleaseMutex();
+                }
+                catch (ApplicationException)
+                {
+                    // This window was refused by the guard and holds nothing.
+                }
+            }
+            last.Dispose();
+            last = null;
+        }
     }
 
     public static T Get<T>(object owner, string name)
@@ -72,6 +102,10 @@ static class Ui
     public static void ClickItem(Form1 form, string list, int index)
     {
         Control control = Get<Control>(form, list);
+        if (control.Parent is TabPage page)
+        {
+            ((TabControl)page.Parent).SelectedTab = page;
+        }
         if (control is ListView view)
         {
             view.Items[index].Selected = true;
@@ -142,7 +176,7 @@ static class Ui
         WhenShown(() => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm"), box =>
         {
             text?.Invoke(Get<string>(box, "msgbox_text"));
-            Get<Button[]>(box, "buttons").First(b => b != null && b.DialogResult == result).PerformClick();
+            Get<Button[]>(box, "buttons").First(b => b != null && b.Text.Replace("&", "") == result.ToString()).PerformClick();
         });
     }
 
@@ -184,6 +218,22 @@ static class Ui
         Bitmap drawing = (Bitmap)Get<PictureBox>(form, "DrawShowBox").Image;
         // DrawPouch shifts the drawing by printX, printY (5 mm) and keeps it at 100 dpi.
         return drawing.GetPixel((int)Math.Round((x + 5f) * 100f / 25.4f), (int)Math.Round((y + 5f) * 100f / 25.4f));
+    }
+
+    /// <summary>Whether any pixel of the drawing inside a rectangle given in millimetres matches.</summary>
+    public static bool AnyPixel(Form1 form, float x1, float y1, float x2, float y2, Func<Color, bool> match)
+    {
+        for (float y = y1; y <= y2; y += 0.25f)
+        {
+            for (float x = x1; x <= x2; x += 0.25f)
+            {
+                if (match(Pixel(form, x, y)))
+                {
+                    return true;
+                }
+            }
+        }
+        return false;
     }
 
     public static string TempFile(string name)
