@@ -185,7 +185,7 @@ namespace Pouch
                 // area matters. For example, a 1000x500 px picture at 100 dpi is 10x5 in. On a
                 // 100x120 mm panel the scale is min(10,24) = 10, giving 100x50 mm, spareW 0 and
                 // spareH 70.
-                SizeF picSize = new SizeF(imgWidth / picture.HorizontalResolution, imgHeight / picture.VerticalResolution);
+                SizeF picSize = new SizeF(imgWidth / ResolutionOrDefault(picture.HorizontalResolution), imgHeight / ResolutionOrDefault(picture.VerticalResolution));
                 float scale;
                 float spareW;
                 float spareH;

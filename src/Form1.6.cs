@@ -127,5 +127,14 @@ namespace Pouch
             gr.Restore(state);
             gr.PageUnit = GraphicsUnit.Millimeter;
         }
+
+        /// <summary>
+        /// A picture's resolution in dpi. libgdiplus reports 0 for a file that gives none (many
+        /// JPEG files), where GDI+ gives 96.
+        /// </summary>
+        private static float ResolutionOrDefault(float resolution)
+        {
+            return resolution > 0f ? resolution : 96f;
+        }
     }
 }

@@ -1,22 +1,26 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 using Pouch;
 using Xunit;
 
 public class PictureTests
 {
-    /// <summary>A 40 x 20 picture, red on its left half and blue on its right.</summary>
+    /// <summary>
+    /// A 40 x 20 picture, red on its left half and blue on its right, as a JPEG file that gives
+    /// no resolution.
+    /// </summary>
     static string RedBluePicture()
     {
-        string path = Ui.TempFile("redblue.png");
+        string path = Ui.TempFile("redblue.jpg");
         Bitmap picture = new Bitmap(40, 20);
         using (Graphics g = Graphics.FromImage(picture))
         {
             g.FillRectangle(Brushes.Red, 0, 0, 20, 20);
             g.FillRectangle(Brushes.Blue, 20, 0, 20, 20);
         }
-        picture.Save(path);
+        picture.Save(path, ImageFormat.Jpeg);
         return path;
     }
 
