@@ -117,14 +117,22 @@ static class Ui
         Click(form, list);
     }
 
-    /// <summary>Runs answer on the dialog that find returns, once it is on screen.</summary>
+    /// <summary>
+    /// Runs answer on the dialog that find returns, once it has been on screen for a moment, so
+    /// that its own loop runs and it has filled itself in, as before a person's answer.
+    /// </summary>
     public static void WhenShown(Func<Form> find, Action<Form> answer)
     {
         Timer timer = new Timer() { Interval = 50 };
+        int shownTicks = 0;
         timer.Tick += (sender, e) =>
         {
             Form dialog = find();
-            if (dialog != null && dialog.Visible)
+            if (dialog == null || !dialog.Visible)
+            {
+                shownTicks = 0;
+            }
+            else if (++shownTicks == 6)
             {
                 timer.Dispose();
                 answer(dialog);
@@ -144,7 +152,7 @@ static class Ui
         Timer timer = new Timer() { Interval = 500 };
         timer.Tick += (sender, e) =>
         {
-            List<Form> modal = Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList();
+            List<Form> modal = Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList();
             foreach (Form gone in seen.Keys.Except(modal).ToList())
             {
                 seen.Remove(gone);
@@ -157,6 +165,7 @@ static class Ui
                 }
                 else if (DateTime.Now - seen[open] > TimeSpan.FromSeconds(10))
                 {
+                    open.DialogResult = DialogResult.Cancel;
                     open.Close();
                 }
             }
