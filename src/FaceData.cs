@@ -21,7 +21,7 @@ namespace Pouch
         public Font StrFont;
         public string Str = "";
         public bool StrRotate;
-        public int StrPosition;
+        public int StrPosition = 1;             //上 (the up button is highlighted first)
         public PointF DifferencePoint;
         public byte StrColorPanel_R;
         public byte StrColorPanel_G;

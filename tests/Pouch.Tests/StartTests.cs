@@ -18,6 +18,9 @@ public class StartTests
         Assert.Equal(Color.White.ToArgb(), Ui.Pixel(form, 65f, 65f).ToArgb());
         Assert.NotNull(Ui.Get<PictureBox>(form, "DrawShowBox").BackgroundImage);
         Assert.True(form.toolPanel.Visible);
+        // The tool panel shows the start values: the text goes at the top (StrPosition 1).
+        Assert.Equal(1, form.frontData.StrPosition);
+        Assert.Equal(Color.RosyBrown, Ui.Get<Button>(form, "strUpMoveButton").BackColor);
         form.Dispose();
     }
 }
