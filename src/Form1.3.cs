@@ -394,8 +394,8 @@ namespace Pouch
                     strSize.Width = strSize.Height;
                     strSize.Height = swap;
                 }
-                // Only vertical text draws its shadow and frame in this block. Horizontal text
-                // draws them in the rotated block below, or not at all.
+                // This block draws the shadow and frame of every text but horizontal text turned
+                // 90°, which draws them in the rotated block below.
                 state = gr.Save();
                 switch (frontData.StrPosition)
                 {
@@ -417,7 +417,7 @@ namespace Pouch
                         strPoint = new PointF(frontData.LU.X + (frontData.RU.X - frontData.LU.X - strSize.Width) + frontData.DifferencePoint.X, frontData.LU.Y + (pouchData.height - strSize.Height) / 2f + frontData.DifferencePoint.Y);
                         break;
                 }
-                if (!frontData.StrHV)
+                if (!(frontData.StrRotate && frontData.StrHV))
                 {
                     if (frontData.StrShadowEnabled)
                     {

@@ -71,14 +71,13 @@ namespace Pouch
 		#region ボタン関連
 		#region カラー設定ボタン関連
 		/// <summary>
-		/// The ShowDialog result is not checked. On cancel the dialog keeps the colour it was
-		/// given, which is the panel's own colour, so nothing changes. The same holds for the other
-		/// colour buttons below.
+		/// Only OK takes the dialog's colour; after Cancel the panel and the data stay as they
+		/// were, as with the other colour buttons below.
 		/// </summary>
 		private void ColorSetButton_Click(object sender, System.EventArgs e)
 		{
 			colorDialog.Color		= colorPanel.BackColor;
-			colorDialog.ShowDialog();
+			if (colorDialog.ShowDialog() != DialogResult.OK) return;
 
 			colorPanel.BackColor		= colorDialog.Color;
 
@@ -92,7 +91,7 @@ namespace Pouch
 		private void BendColorSetButton_Click(object sender, System.EventArgs e)
 		{
 			colorDialog.Color		= bendColorPanel.BackColor;
-			colorDialog.ShowDialog();
+			if (colorDialog.ShowDialog() != DialogResult.OK) return;
 
 			bendColorPanel.BackColor		= colorDialog.Color;
 
@@ -106,7 +105,7 @@ namespace Pouch
 		private void LineColorSetButton_Click(object sender, System.EventArgs e)
 		{
 			colorDialog.Color		= lineColorPanel.BackColor;
-			colorDialog.ShowDialog();
+			if (colorDialog.ShowDialog() != DialogResult.OK) return;
 
 			lineColorPanel.BackColor		= colorDialog.Color;
 
@@ -120,7 +119,7 @@ namespace Pouch
 		private void PatternColor1SetButton_Click(object sender, System.EventArgs e)
 		{
 			colorDialog.Color		= patternColor1Panel.BackColor;
-			colorDialog.ShowDialog();
+			if (colorDialog.ShowDialog() != DialogResult.OK) return;
 
 			patternColor1Panel.BackColor		= colorDialog.Color;
 
@@ -134,7 +133,7 @@ namespace Pouch
 		private void PatternColor2SetButton_Click(object sender, System.EventArgs e)
 		{
 			colorDialog.Color		= patternColor2Panel.BackColor;
-			colorDialog.ShowDialog();
+			if (colorDialog.ShowDialog() != DialogResult.OK) return;
 
 			patternColor2Panel.BackColor		= colorDialog.Color;
 
@@ -149,7 +148,7 @@ namespace Pouch
 		private void FrameColorButton_Click(object sender, System.EventArgs e)
 		{
 			colorDialog.Color		= frameColorPanel.BackColor;
-			colorDialog.ShowDialog();
+			if (colorDialog.ShowDialog() != DialogResult.OK) return;
 
 			frameColorPanel.BackColor		= colorDialog.Color;
 
@@ -163,7 +162,7 @@ namespace Pouch
 		private void ShdowColorButton_Click(object sender, System.EventArgs e)
 		{
 			colorDialog.Color		= shadowColorPanel.BackColor;
-			colorDialog.ShowDialog();
+			if (colorDialog.ShowDialog() != DialogResult.OK) return;
 
 			shadowColorPanel.BackColor		= colorDialog.Color;
 

@@ -336,8 +336,9 @@ namespace Pouch
                     lightningCheck.Checked = true;
                 }
 
-                // The stored degree is used directly as an image index on the label.
-                lightningLabel.ImageIndex = frontData.lightningDegree;
+                // SlideControl steps down by one from the value it is given, so one above the
+                // stored degree sets that degree, the label's image and whiteColor_A by its rule.
+                SlideControl(frontData.lightningDegree + 1, true);
 
                 // PattSizeFromTrackBar maps position p to the size 0.4 + 0.1 * p, so the position
                 // is (size - 0.4) * 10, rounded because 1.0 - 0.4 is not exactly 0.6 in float.
@@ -640,8 +641,16 @@ namespace Pouch
         private void 取扱説明書ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // This is a relative file name, so it is looked up from the current working directory
-            // and opened with whatever program is associated with PDF files.
-            Process.Start("ポチ袋展開図作成取扱説明書.pdf");
+            // and opened with whatever program is associated with PDF files. Mono does not start
+            // that program for a document, so on Linux xdg-open is given the same name.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                Process.Start("xdg-open", "ポチ袋展開図作成取扱説明書.pdf");
+            }
+            else
+            {
+                Process.Start("ポチ袋展開図作成取扱説明書.pdf");
+            }
         }
 
         /// <summary>
@@ -808,6 +817,8 @@ namespace Pouch
 
             // ダイアログを表示する
 
+            // Emptied first, so that a cancel after an earlier save leaves no name behind.
+            picSaveFileDialog.FileName = "";
             picSaveFileDialog.ShowDialog();
 
             // An empty file name is what a cancelled dialog leaves behind.
@@ -891,9 +902,8 @@ namespace Pouch
         /// </summary>
         private void shadowNumeric_ValueChanged(object sender, EventArgs e)
         {
-            // Any fraction from the numeric box is dropped before the value is stored as the
-            // shadow amount.
-            int value = (int)shadowNumeric.Value;
+            // The value is stored with its fraction as the shadow amount, as the frame size is.
+            float value = (float)shadowNumeric.Value;
 
             frontData.StrShadowDot = value;
         }
@@ -904,10 +914,10 @@ namespace Pouch
         /// </summary>
         private void strColorButton_Click(object sender, EventArgs e)
         {
-            // The dialog starts at the current colour. Its result is copied back whatever button
-            // closed it, and after Cancel that is still the starting colour.
+            // The dialog starts at the current colour. Only OK copies its result back; Cancel
+            // leaves the panel and the data as they were.
             colorDialog.Color = strColorPanel.BackColor;
-            colorDialog.ShowDialog();
+            if (colorDialog.ShowDialog() != DialogResult.OK) return;
             strColorPanel.BackColor = colorDialog.Color;
             // The colour is kept as three separate bytes because that is how it is saved.
             frontData.StrColorPanel_R = strColorPanel.BackColor.R;

@@ -539,7 +539,7 @@ namespace Pouch
                     g = Graphics.FromImage((Image)bitmap);
                     // The upper-left corner goes to the bottom-right and the upper-right to the
                     // bottom-left, which is a 180 degree turn.
-                    g.DrawImage((Image)bitmap, new Point[] { new Point(bitmap.Width, bitmap.Height), new Point(0, bitmap.Height), new Point(bitmap.Width, 0) });
+                    g.DrawImage(pictureImgBox.Image, new Point[] { new Point(bitmap.Width, bitmap.Height), new Point(0, bitmap.Height), new Point(bitmap.Width, 0) });
                     break;
                 default:
                     picRegularButton.BackColor = Color.RosyBrown;

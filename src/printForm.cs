@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace Pouch
@@ -18,10 +19,32 @@ namespace Pouch
         private Button printButton;
         private Button cancelButton;
         private Panel bottomPanel;
+        private PrintController documentController;
 
         public printForm()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// Each showing makes the preview afresh from the document. Mono's preview control uses the
+        /// document's print controller where a print dialog left one, and leaves its own there, so
+        /// the document has none while the preview is made and gets its own back on closing, as
+        /// .NET does.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            if (Visible)
+            {
+                documentController = printPreviewControl.Document.PrintController;
+                printPreviewControl.Document.PrintController = null;
+                printPreviewControl.InvalidatePreview();
+            }
+            else
+            {
+                printPreviewControl.Document.PrintController = documentController;
+            }
+            base.OnVisibleChanged(e);
         }
 
         private void InitializeComponent()

@@ -47,6 +47,22 @@ public class ColourTests
     }
 
     [Fact]
+    public void CancelledColourDialogChangesNothing()
+    {
+        Form1 form = Ui.Start();
+        // Mono's dialog takes the colour typed into it, also when Cancel closes it.
+        Ui.AnswerColor(form, Color.Lime, "cancelButton");
+        Ui.Click(form, "lineColorSetButton");
+        Ui.AnswerColor(form, Color.Lime, "cancelButton");
+        Ui.Click(form, "strColorButton");
+        Assert.Equal(new byte[] { 128, 128, 128, 0, 0, 0 }, new[] { form.pouchData.lineColorPanel_R, form.pouchData.lineColorPanel_G,
+            form.pouchData.lineColorPanel_B, form.frontData.StrColorPanel_R, form.frontData.StrColorPanel_G, form.frontData.StrColorPanel_B });
+        Assert.Equal(Color.FromArgb(128, 128, 128).ToArgb(), Ui.Get<Panel>(form, "lineColorPanel").BackColor.ToArgb());
+        Assert.Equal(Color.Black.ToArgb(), Ui.Get<Panel>(form, "strColorPanel").BackColor.ToArgb());
+        form.Dispose();
+    }
+
+    [Fact]
     public void FillColourFromTheDialogFillsTheOutline()
     {
         Form1 form = Ui.Start();

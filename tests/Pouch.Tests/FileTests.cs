@@ -97,6 +97,32 @@ public class FileTests
     }
 
     [Fact]
+    public void OpenedDesignIsDrawnWithItsLightening()
+    {
+        foreach (int level in new[] { 1, 3 })
+        {
+            Form1 form = Ui.Start();
+            Ui.AnswerColor(form, Color.Black);
+            Ui.Click(form, "colorSetButton");
+            Ui.Click(form, "lightningCheck");
+            for (int i = 0; i < level; i++)
+            {
+                Ui.Click(form, "button10");
+            }
+            Ui.Click(form, "drawButton");
+            int lightened = Ui.Pixel(form, 65f, 65f).ToArgb();
+            string path = Ui.TempFile("light" + level + ".pbg");
+            Save(form, path);
+
+            form = Ui.Start();
+            Open(form, path);
+            Assert.Equal(lightened, Ui.Pixel(form, 65f, 65f).ToArgb());
+            Assert.NotEqual(Color.Black.ToArgb(), lightened);
+            Ui.End();
+        }
+    }
+
+    [Fact]
     public void TypeSwitchSetsEachKindsSizeAndWidthMaximum()
     {
         Form1 form = Ui.Start();
@@ -170,6 +196,20 @@ public class FileTests
         Assert.Equal(Ui.Get<PictureBox>(form, "DrawShowBox").Image.Size, saved.Size);
         Assert.Equal(Color.White.ToArgb(), saved.GetPixel(276, 276).ToArgb());
         Assert.False(Ui.Get<bool>(form, "dataNoSaved"));
+        saved.Dispose();
+
+        // A later cancel warns and writes nothing, though the dialog held the earlier name.
+        File.Delete(path);
+        string warning = null;
+        Ui.AnswerMessage(DialogResult.OK, text => warning = text);
+        Ui.AnswerFile(form, "picSaveFileDialog", "", "cancelButton");
+        Ui.Click(form, "画像保存ToolStripMenuItem");
+        Assert.Contains("ファイル名を入力してください", warning);
+        Assert.False(File.Exists(path));
+        string other = Ui.TempFile("drawing2.png");
+        Ui.AnswerFile(form, "picSaveFileDialog", other);
+        Ui.Click(form, "画像保存ToolStripMenuItem");
+        Assert.True(File.Exists(other));
         form.Dispose();
     }
 

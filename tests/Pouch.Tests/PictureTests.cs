@@ -66,6 +66,9 @@ public class PictureTests
         Assert.True(Red(at(65f, 30f)) && Blue(at(65f, 100f)));
         Ui.Click(form, "picDownButton");
         Assert.True(Blue(at(40f, 65f)) && Red(at(90f, 65f)));
+        // The preview box turns it too: red now on the right.
+        Bitmap preview = (Bitmap)Ui.Get<PictureBox>(form, "pictureImgBox").Image;
+        Assert.True(Blue(preview.GetPixel(5, 10)) && Red(preview.GetPixel(35, 10)));
 
         // Left and right positions of the turned picture, top and bottom of the upright one.
         Ui.Click(form, "picLeftButton");

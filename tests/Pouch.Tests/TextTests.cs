@@ -56,6 +56,41 @@ public class TextTests
     }
 
     [Fact]
+    public void HorizontalTextGetsItsFrameAndShadow()
+    {
+        Form1 form = Ui.Start();
+        Ui.Click(form, "strCheckBox");
+        Ui.Get<TextBox>(form, "textBox").Text = "Gift";
+        form.frontData.StrFont = new Font("IPAGothic", 36f);
+        Ui.Click(form, "switchLabel");
+        Ui.Click(form, "frameCheckBox");
+        Ui.AnswerColor(form, Color.Blue);
+        Ui.Click(form, "frameColorButton");
+        Ui.Click(form, "shadowCheckBox");
+        // Beyond the frame, which would hide a shadow within its width.
+        Ui.Get<NumericUpDown>(form, "shadowNumeric").Value = 2;
+        Ui.AnswerColor(form, Color.Lime);
+        Ui.Click(form, "shdowColorButton");
+        Ui.Click(form, "drawButton");
+        Assert.True(form.frontData.StrHV && !form.frontData.StrRotate);
+        Assert.True(Ui.AnyPixel(form, 32.5f, 15f, 97.5f, 45f, c => c.B > 200 && c.R < 50 && c.G < 50));
+        Assert.True(Ui.AnyPixel(form, 32.5f, 15f, 97.5f, 45f, c => c.G > 200 && c.R < 50 && c.B < 50));
+        form.Dispose();
+    }
+
+    [Fact]
+    public void ShadowKeepsItsHalfMillimetre()
+    {
+        Form1 form = Ui.Start();
+        NumericUpDown shadow = Ui.Get<NumericUpDown>(form, "shadowNumeric");
+        shadow.Value = 1.5m;
+        Assert.Equal(1.5f, form.frontData.StrShadowDot);
+        shadow.Value = 0.5m;
+        Assert.Equal(0.5f, form.frontData.StrShadowDot);
+        form.Dispose();
+    }
+
+    [Fact]
     public void FontStyleSetNamesStyleAndDecoration()
     {
         Form1 form = Ui.Start();

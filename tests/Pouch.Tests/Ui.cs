@@ -189,8 +189,8 @@ static class Ui
         });
     }
 
-    /// <summary>Types a colour into the colour dialog and presses OK.</summary>
-    public static void AnswerColor(Form1 form, Color color)
+    /// <summary>Types a colour into the colour dialog and presses OK, or the button named.</summary>
+    public static void AnswerColor(Form1 form, Color color, string button = "okButton")
     {
         ColorDialog dialog = Get<ColorDialog>(form, "colorDialog");
         WhenShown(DialogOf(form, "colorDialog"), shown =>
@@ -198,18 +198,18 @@ static class Ui
             Type(Get<TextBox>(dialog, "redTextBox"), color.R.ToString());
             Type(Get<TextBox>(dialog, "greenTextBox"), color.G.ToString());
             Type(Get<TextBox>(dialog, "blueTextBox"), color.B.ToString());
-            Get<Button>(dialog, "okButton").PerformClick();
+            Get<Button>(dialog, button).PerformClick();
         });
     }
 
-    /// <summary>Types a path into a file dialog and presses its open or save button.</summary>
-    public static void AnswerFile(Form1 form, string dialog, string path)
+    /// <summary>Types a path into a file dialog and presses its open or save button, or the button named.</summary>
+    public static void AnswerFile(Form1 form, string dialog, string path, string button = "openSaveButton")
     {
         FileDialog fileDialog = Get<FileDialog>(form, dialog);
         WhenShown(DialogOf(form, dialog), shown =>
         {
             Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
-            Get<Button>(fileDialog, "openSaveButton").PerformClick();
+            Get<Button>(fileDialog, button).PerformClick();
         });
     }
 
