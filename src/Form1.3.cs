@@ -609,7 +609,12 @@ namespace Pouch
             }
             if (pouchData.type)
             {
-                DrawImageMillimeter(gr, canvas, pouchData.width * 2f + 10f, 0f);
+                // libgdiplus reads an image drawn onto itself while writing it, so the second
+                // 箸袋 is drawn from a copy.
+                using (Bitmap copy = new Bitmap(canvas))
+                {
+                    DrawImageMillimeter(gr, copy, pouchData.width * 2f + 10f, 0f);
+                }
             }
             DrawShowBox.Image = canvas;
 

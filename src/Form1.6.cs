@@ -70,15 +70,11 @@ namespace Pouch
         /// <summary>
         /// DrawImage(image, x, y) on a graphics whose page unit is the millimetre: one image pixel
         /// to one pixel of the target. Mono's libgdiplus would take the pixel count as millimetres
-        /// and draw the image about four times too large; and it reads an image drawn onto itself
-        /// (the second 箸袋) while writing it, so the image is drawn from a copy.
+        /// and draw the image about four times too large.
         /// </summary>
         private static void DrawImageMillimeter(Graphics gr, Image image, float x, float y)
         {
-            using (Bitmap copy = new Bitmap(image))
-            {
-                gr.DrawImage(copy, x, y, image.Width * 25.4f / gr.DpiX, image.Height * 25.4f / gr.DpiY);
-            }
+            gr.DrawImage(image, x, y, image.Width * 25.4f / gr.DpiX, image.Height * 25.4f / gr.DpiY);
         }
 
         /// <summary>

@@ -26,6 +26,9 @@ public class ColourTests
         Assert.Equal(0, Ui.Pixel(form, 24f, 7f).A);
         Assert.Equal(255, Ui.Pixel(form, 24f, 12f).A);
         Assert.Equal(255, Ui.Pixel(form, 7f, 3f).A);
+        // A second 箸袋, 10 mm right of the first one's back panel, and no third.
+        Assert.Equal(255, Ui.Pixel(form, 86f + 24f, 12f).A);
+        Assert.Equal(0, Ui.Pixel(form, 172f + 24f, 12f).A);
         form.Dispose();
     }
 
