@@ -62,7 +62,11 @@ namespace Pouch
             // way on every screen.
             Bitmap canvas = new Bitmap((int)((pageWidth + 20) * gr.DpiX / 25.4f), (int)((pageHeight + 20) * gr.DpiY / 25.4f), gr);
             canvas.SetResolution(100f, 100f);
+            // The drawing shown before is released once the new canvas replaces it.
+            Image shownImage = DrawShowBox.Image;
             DrawShowBox.Image = canvas;
+            shownImage?.Dispose();
+            gr.Dispose();
             gr = Graphics.FromImage(DrawShowBox.Image);
             gr.Clear(clearColor);
             // From here on, all coordinates are in millimetres. The pen widths of 0.1 and 0.2 and
@@ -633,6 +637,7 @@ namespace Pouch
             printDocument.DefaultPageSettings.Margins.Left = (int)(printX * gr.DpiX / 25.4f - printDocument.DefaultPageSettings.HardMarginX);
             printDocument.DefaultPageSettings.Margins.Top = (int)(printY * gr.DpiY / 25.4f - printDocument.DefaultPageSettings.HardMarginY);
             gr.Dispose();
+            canvas.Dispose();
         }
 
         //文字の縁取り：上下左右と斜めの8方向にずらして描く

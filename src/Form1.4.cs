@@ -1002,7 +1002,7 @@ namespace Pouch
 					// a failed save still counts as unsaved.
 					dataNoSaved		= false;
 				}
-				catch(IOException)
+				catch(Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
 				{
 					System.Windows.Forms.MessageBox.Show("データーの保存に失敗しました","警告");
 				}

@@ -221,7 +221,7 @@ namespace Pouch
                     dataFileName = dataOpenFileDialog.FileName;
 
                 }
-                catch (IOException exc)
+                catch (Exception exc) when (exc is IOException || exc is UnauthorizedAccessException)
                 {
                     MessageBox.Show("ポチ袋データーの互換性がありません。\n読込を中止します。",
                         "警告");
@@ -453,15 +453,17 @@ namespace Pouch
         /// </summary>
         private void 開くToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // If the dialog is cancelled, OpenData changes nothing, but the design is still
-            // redrawn and marked as saved.
+            // If the dialog is cancelled, OpenData changes nothing, and the design is redrawn
+            // with its unsaved flag as it was.
             OpenData();
+            bool noSaved = dataNoSaved;
 
             ObjectFrompouchData();
 
-            // DrawPouch marks the design as unsaved, so the flag is cleared after it.
+            // DrawPouch marks the design as unsaved, so the flag that OpenData left is put back
+            // after it.
             DrawPouch();
-            dataNoSaved = false;
+            dataNoSaved = noSaved;
 
         }
 
@@ -660,6 +662,7 @@ namespace Pouch
         {
             AboutBox davb = new AboutBox();
             davb.ShowDialog();
+            davb.Dispose();
             
         }
 
@@ -824,9 +827,15 @@ namespace Pouch
             // An empty file name is what a cancelled dialog leaves behind.
             if (picSaveFileDialog.FileName != "")
             {
-                bmp.Save(picSaveFileDialog.FileName);
-                // Exporting an image also clears the unsaved-design flag.
-                dataNoSaved = false;
+                // GDI+ reports a place that refuses the file as a generic error.
+                try
+                {
+                    bmp.Save(picSaveFileDialog.FileName);
+                }
+                catch (Exception exc)
+                {
+                    MessageBox.Show("画像の保存に失敗しました", "警告");
+                }
             }
             else
             {
@@ -835,7 +844,7 @@ namespace Pouch
 
             }
 
-
+            bmp.Dispose();
             picSaveFileDialog.Dispose();
         }
 

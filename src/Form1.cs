@@ -233,6 +233,7 @@ namespace Pouch
             patternImgBox.BackgroundImage = bitmap;     //BackgroundImageは背景画像としてだけ表示する。Imageを取得した時は透明にならない
             FRPictureBox.Image = bitmap;
             FRPictureBox.BackgroundImage = bitmap;
+            g.Dispose();
 
             bitmap = new Bitmap(96, 96);
             g = Graphics.FromImage(bitmap);
@@ -441,7 +442,9 @@ namespace Pouch
             g.PageUnit = GraphicsUnit.Pixel;
             //印刷可能領域
             g.DrawRectangles(redPen, new RectangleF[] { printDocument.DefaultPageSettings.PrintableArea });
+            Image gridImage = DrawShowBox.BackgroundImage;
             DrawShowBox.BackgroundImage = (Image)bitmap;
+            gridImage?.Dispose();
             g.Dispose();
         }
 
@@ -517,6 +520,7 @@ namespace Pouch
                     ArrowPicImg.Image = imageList32.Images[1];
                     // A 90 degree turn swaps width and height, for example 96x64 becomes 64x96.
                     bitmap = new Bitmap(bitmap.Height, bitmap.Width);
+                    g.Dispose();
                     g = Graphics.FromImage((Image)bitmap);
                     // The source's upper-left, upper-right and lower-left corners go to the
                     // bottom-left, top-left and bottom-right, so the top edge becomes the left
@@ -527,6 +531,7 @@ namespace Pouch
                     picRightButton.BackColor = Color.RosyBrown;
                     ArrowPicImg.Image = imageList32.Images[2];
                     bitmap = new Bitmap(bitmap.Height, bitmap.Width);
+                    g.Dispose();
                     g = Graphics.FromImage((Image)bitmap);
                     // Here the top edge becomes the right edge, so the picture turns 90 degrees
                     // clockwise.
@@ -535,7 +540,10 @@ namespace Pouch
                 case 3:
                     picDownButton.BackColor = Color.RosyBrown;
                     ArrowPicImg.Image = imageList32.Images[3];
-                    // A half turn keeps the size, so no new bitmap is made here.
+                    // A half turn keeps the size; the bitmap is made anew, so it starts clear and
+                    // nothing of the upright copy shows through a transparent picture.
+                    bitmap = new Bitmap(bitmap.Width, bitmap.Height);
+                    g.Dispose();
                     g = Graphics.FromImage((Image)bitmap);
                     // The upper-left corner goes to the bottom-right and the upper-right to the
                     // bottom-left, which is a 180 degree turn.

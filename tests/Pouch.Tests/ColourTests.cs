@@ -11,7 +11,10 @@ public class ColourTests
         Form1 form = Ui.Start();
         Ui.Get<NumericUpDown>(form, "widthNumeric").Value = 80;
         Ui.Get<NumericUpDown>(form, "heightNumeric").Value = 120;
+        Image earlier = Ui.Get<PictureBox>(form, "DrawShowBox").Image;
         Ui.Click(form, "drawButton");
+        // The drawing it replaces is released, not left to pile up at every redraw.
+        Assert.Throws<System.ArgumentException>(() => earlier.Width);
         Assert.Equal(new PointF(40f, 15f), form.frontData.LU);
         Assert.Equal(new PointF(120f, 135f), form.frontData.RD);
 

@@ -195,7 +195,8 @@ public class FileTests
         Bitmap saved = new Bitmap(path);
         Assert.Equal(Ui.Get<PictureBox>(form, "DrawShowBox").Image.Size, saved.Size);
         Assert.Equal(Color.White.ToArgb(), saved.GetPixel(276, 276).ToArgb());
-        Assert.False(Ui.Get<bool>(form, "dataNoSaved"));
+        // The design itself is not saved by this, so it still counts as unsaved.
+        Assert.True(Ui.Get<bool>(form, "dataNoSaved"));
         saved.Dispose();
 
         // A later cancel warns and writes nothing, though the dialog held the earlier name.
@@ -210,6 +211,12 @@ public class FileTests
         Ui.AnswerFile(form, "picSaveFileDialog", other);
         Ui.Click(form, "画像保存ToolStripMenuItem");
         Assert.True(File.Exists(other));
+
+        // A place that refuses the file warns instead of ending the program.
+        Ui.AnswerMessage(DialogResult.OK, text => warning = text);
+        Ui.AnswerFile(form, "picSaveFileDialog", "/sys/kernel/drawing.png");
+        Ui.Click(form, "画像保存ToolStripMenuItem");
+        Assert.Contains("画像の保存に失敗しました", warning);
         form.Dispose();
     }
 
@@ -230,10 +237,23 @@ public class FileTests
         Ui.Click(form, "新規作成ToolStripMenuItem");
         Assert.False(unsaved());
 
+        // Declining to save, then cancelling the open, keeps the design unsaved.
         Ui.Click(form, "drawButton");
+        Ui.AnswerMessage(DialogResult.No);
+        Ui.AnswerFile(form, "dataOpenFileDialog", "", "cancelButton");
+        Ui.Click(form, "開くToolStripMenuItem");
+        Assert.True(unsaved());
         Ui.AnswerMessage(DialogResult.No);
         Open(form, path);
         Assert.False(unsaved());
+
+        // A place that refuses the file warns, and the design stays unsaved.
+        Ui.Click(form, "drawButton");
+        string warning = null;
+        Ui.AnswerMessage(DialogResult.OK, text => warning = text);
+        Save(form, "/sys/kernel/pouch.pbg");
+        Assert.Contains("保存に失敗しました", warning);
+        Assert.True(unsaved());
         form.Dispose();
     }
 

@@ -69,6 +69,22 @@ public class PictureTests
         // The preview box turns it too: red now on the right.
         Bitmap preview = (Bitmap)Ui.Get<PictureBox>(form, "pictureImgBox").Image;
         Assert.True(Blue(preview.GetPixel(5, 10)) && Red(preview.GetPixel(35, 10)));
+        // A picture with a clear half turns clean: nothing of the upright picture shows.
+        string clear = Ui.TempFile("halfclear.png");
+        using (Bitmap picture = new Bitmap(40, 20))
+        {
+            using (Graphics g = Graphics.FromImage(picture))
+            {
+                g.FillRectangle(Brushes.Red, 0, 0, 20, 20);
+            }
+            picture.Save(clear, ImageFormat.Png);
+        }
+        Ui.AnswerFile(form, "picOpenFileDialog", clear);
+        Ui.Click(form, "pictureLoadButton");
+        preview = (Bitmap)Ui.Get<PictureBox>(form, "pictureImgBox").Image;
+        Assert.True(preview.GetPixel(5, 10).A == 0 && Red(preview.GetPixel(35, 10)));
+        Ui.AnswerFile(form, "picOpenFileDialog", RedBluePicture());
+        Ui.Click(form, "pictureLoadButton");
 
         // Left and right positions of the turned picture, top and bottom of the upright one.
         Ui.Click(form, "picLeftButton");
