@@ -638,6 +638,7 @@ namespace Pouch
             printDocument.DefaultPageSettings.Margins.Top = (int)(printY * gr.DpiY / 25.4f - printDocument.DefaultPageSettings.HardMarginY);
             gr.Dispose();
             canvas.Dispose();
+            fillBrush.Dispose(); whiteBrush.Dispose(); linePen.Dispose(); bendPen.Dispose();
         }
 
         //文字の縁取り：上下左右と斜めの8方向にずらして描く

@@ -422,7 +422,7 @@ namespace Pouch
                     // The 10 mm check comes after the 5 mm one and overrides it: line 10 is pink,
                     // line 15 is sky blue and line 3 is lavender.
                     if (i % 10 == 0)
-                    { pen = new Pen(Color.LightPink, 0.1f); }
+                    { pen.Dispose(); pen = new Pen(Color.LightPink, 0.1f); }
 
                     // The extra 100 mm lets the vertical lines run past the bottom of the bitmap,
                     // so no strip is left ungridded.
@@ -430,6 +430,7 @@ namespace Pouch
                     // bitmap.Width is a pixel count used here as a length in millimetres, which is
                     // far wider than the bitmap, so each line reaches the right edge.
                     g.DrawLine(pen, 0, dot, bitmap.Width, dot);
+                    pen.Dispose();
                     dot++;
                 }
             }
@@ -446,6 +447,7 @@ namespace Pouch
             DrawShowBox.BackgroundImage = (Image)bitmap;
             gridImage?.Dispose();
             g.Dispose();
+            blackPen.Dispose(); redPen.Dispose(); whiteBrush.Dispose();
         }
 
         /// <summary>
