@@ -12,7 +12,7 @@ namespace Pouch
         public string PicFileName = "";
         public int PicPosition;
         public int PicRotate;
-        public bool PicRatio = true;           //縦横比を保つ (ratioCheckBox1 starts checked)
+        public bool PicRatio = true;           //縦横比を保つ (keepRatioRadioButton starts checked)
 
         //文字
         public bool StrEnabled;
@@ -49,8 +49,8 @@ namespace Pouch
         public int nosiType;
         public bool mizuhikiEnabled;
         public int mizuhikiType;
-        public bool lightningEnabled;
-        public int lightningDegree;
+        public bool lighteningEnabled;
+        public int lighteningDegree;
 
         //表面の四隅
         public PointF LU;

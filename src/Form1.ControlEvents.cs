@@ -159,7 +159,7 @@ namespace Pouch
 			ObjectFromFrontData();
 		}
 
-		private void ShdowColorButton_Click(object sender, System.EventArgs e)
+		private void ShadowColorButton_Click(object sender, System.EventArgs e)
 		{
 			colorDialog.Color		= shadowColorPanel.BackColor;
 			if (colorDialog.ShowDialog() != DialogResult.OK) return;
@@ -419,7 +419,7 @@ namespace Pouch
 							pictureImgBox.BackColor = this.colorPanel.BackColor ;
 						}
 						
-						if(ratioCheckBox1.Checked)
+						if(keepRatioRadioButton.Checked)
 						{
 							pictureImgBox.SizeMode			= PictureBoxSizeMode.Zoom;
 						}
@@ -428,7 +428,7 @@ namespace Pouch
 							pictureImgBox.SizeMode			= PictureBoxSizeMode.StretchImage;
 						}
 
-						picRadioButton.Checked = true;
+						picCheckBox.Checked = true;
 
 						frontData.PicFileName		= picOpenFileDialog.FileName;
 						frontData.PicEnabled		= true;
@@ -444,15 +444,15 @@ namespace Pouch
 		}
 
 		/// <summary>
-		/// The two ratio boxes act as a pair of options. Unchecking one checks the other, whose
-		/// handler then unchecks this one, so exactly one stays checked. Setting a box to its
+		/// The two ratio buttons act as a pair of options. Unchecking one checks the other, whose
+		/// handler then unchecks this one, so exactly one stays checked. Setting a button to its
 		/// current value raises no event, so this does not loop.
 		/// </summary>
-		private void RatioCheckBox1_CheckedChanged(object sender, System.EventArgs e)
+		private void KeepRatioRadioButton_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(ratioCheckBox1.Checked)
+			if(keepRatioRadioButton.Checked)
 			{
-				ratioCheckBox2.Checked	= false;
+				stretchRadioButton.Checked	= false;
 				frontData.PicRatio		= true;
 				pictureImgBox.SizeMode			= PictureBoxSizeMode.Zoom;
 				ObjectFromFrontData();
@@ -460,15 +460,15 @@ namespace Pouch
 			}
 			else
 			{
-				ratioCheckBox2.Checked	= true;
+				stretchRadioButton.Checked	= true;
 			}
 		}
 
-		private void RatioCheckBox2_CheckedChanged(object sender, System.EventArgs e)
+		private void StretchRadioButton_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(ratioCheckBox2.Checked)
+			if(stretchRadioButton.Checked)
 			{
-				ratioCheckBox1.Checked	= false;
+				keepRatioRadioButton.Checked	= false;
 				frontData.PicRatio		= false;
 				pictureImgBox.SizeMode			= PictureBoxSizeMode.StretchImage;
 				ObjectFromFrontData();
@@ -476,7 +476,7 @@ namespace Pouch
 			}
 			else
 			{
-				ratioCheckBox1.Checked	= true;
+				keepRatioRadioButton.Checked	= true;
 			}
 		}
 		#endregion
@@ -542,7 +542,7 @@ namespace Pouch
 			DrawPouch();
 		}
 
-		private void PicDownMovrButton_Click(object sender, System.EventArgs e)
+		private void PicDownMoveButton_Click(object sender, System.EventArgs e)
 		{
 			PicPositionButtonSet(2,faceNo);
 			DrawPouch();
@@ -809,50 +809,50 @@ namespace Pouch
 		}
 		#endregion
 
-		#region 袋稲妻
+		#region 明るくする
 		/// <summary>
-		/// Passing true steps the highlight level down by one. Button10 passes false and steps it
-		/// up.
+		/// Passing true steps the lightening level down by one. LighteningUpButton passes false and
+		/// steps it up.
 		/// </summary>
-		private void Button11_Click(object sender, System.EventArgs e)
+		private void LighteningDownButton_Click(object sender, System.EventArgs e)
 		{
-			SlideControl(frontData.lightningDegree, true);
+			SlideControl(frontData.lighteningDegree, true);
 		}
 
-		private void Button10_Click(object sender, System.EventArgs e)
+		private void LighteningUpButton_Click(object sender, System.EventArgs e)
 		{
-			SlideControl(frontData.lightningDegree, false);
+			SlideControl(frontData.lighteningDegree, false);
 		}
 
 		
 		/// <summary>
-		/// chengeValue is a copy, so the caller's field changes only through the assignment to
-		/// frontData.lightningDegree below. The level is clamped to 0..4, and false steps up while
+		/// changeValue is a copy, so the caller's field changes only through the assignment to
+		/// frontData.lighteningDegree below. The level is clamped to 0..4, and false steps up while
 		/// true steps down. Alpha is level * 64: 0, 64, 128, 192, then 256 capped to 255 at level 4
 		/// and lowered to 200 by the check below. Level 4 therefore gives 200, not 255.
 		/// </summary>
-		public void SlideControl(int chengeValue, bool switchType)
+		public void SlideControl(int changeValue, bool switchType)
 		{
 			if(switchType == false )
 			{
-				chengeValue ++;
+				changeValue ++;
 				
-				if(chengeValue > 4 )
+				if(changeValue > 4 )
 				{
-					chengeValue = 4;
+					changeValue = 4;
 				}
 			}
 			else
 			{
-				chengeValue --;
-				if(chengeValue < 0 )
+				changeValue --;
+				if(changeValue < 0 )
 				{
-					chengeValue = 0;
+					changeValue = 0;
 				}
 			}
 			
-			frontData.lightningDegree	= chengeValue;
-			whiteColor_A				= (byte)Math.Min(chengeValue * 64, 255);
+			frontData.lighteningDegree	= changeValue;
+			whiteColor_A				= (byte)Math.Min(changeValue * 64, 255);
 
 			if(whiteColor_A > 192)
 			{
@@ -861,20 +861,20 @@ namespace Pouch
 
 			// The label's image list needs at least five images, indexed 0..4 to match the clamped
 			// level.
-			lightningLabel.ImageIndex	= chengeValue;
+			lighteningLabel.ImageIndex	= changeValue;
 		}
 
-		private void lightningCheck_Click(object sender, System.EventArgs e)
+		private void lighteningCheck_Click(object sender, System.EventArgs e)
 		{
-			if(!frontData.lightningEnabled)
+			if(!frontData.lighteningEnabled)
 			{
-				frontData.lightningEnabled	= true;
-				lightningCheck.Checked		= true;
+				frontData.lighteningEnabled	= true;
+				lighteningCheck.Checked		= true;
 			}
 			else
 			{
-				frontData.lightningEnabled	= false;
-				lightningCheck.Checked		= false;
+				frontData.lighteningEnabled	= false;
+				lighteningCheck.Checked		= false;
 			}
 		}
 		
@@ -994,8 +994,8 @@ namespace Pouch
 					bw.Write(frontData.nosiType);
 					bw.Write(frontData.mizuhikiEnabled);
 					bw.Write(frontData.mizuhikiType);
-					bw.Write(frontData.lightningEnabled);
-					bw.Write(frontData.lightningDegree);
+					bw.Write(frontData.lighteningEnabled);
+					bw.Write(frontData.lighteningDegree);
 					
 					bw.Flush();
 					// The unsaved flag is cleared only after every field and the flush succeed, so

@@ -18,11 +18,11 @@ namespace Pouch
 			graphics.Clear(Color.Transparent);
 			if (this.frontData.PicEnabled)
 			{
-				this.picRadioButton.Checked = true;
+				this.picCheckBox.Checked = true;
 			}
 			else
 			{
-				this.picRadioButton.Checked = false;
+				this.picCheckBox.Checked = false;
 			}
 
 			if (this.frontData.PicEnabled)
@@ -36,7 +36,7 @@ namespace Pouch
 				{
 					Bitmap bitmap2 = new Bitmap(this.frontData.PicFileName);
 					// The file is loaded into the face preview only when the picture option is on.
-					if (this.picRadioButton.Checked)
+					if (this.picCheckBox.Checked)
 					{
 						FRPictureBox.Image = new Bitmap(this.frontData.PicFileName);
 					}
@@ -54,14 +54,14 @@ namespace Pouch
 			// keeps its proportions.
 			if (!this.frontData.PicRatio)
 			{
-				this.ratioCheckBox1.Checked = false;
-				this.ratioCheckBox2.Checked = true;
+				this.keepRatioRadioButton.Checked = false;
+				this.stretchRadioButton.Checked = true;
 				this.pictureImgBox.SizeMode = PictureBoxSizeMode.StretchImage;
 			}
 			else
 			{
-				this.ratioCheckBox1.Checked = true;
-				this.ratioCheckBox2.Checked = false;
+				this.keepRatioRadioButton.Checked = true;
+				this.stretchRadioButton.Checked = false;
 				this.pictureImgBox.SizeMode = PictureBoxSizeMode.Zoom;
 			}
 
@@ -113,14 +113,14 @@ namespace Pouch
 			graphics.Dispose();
 
 		}
-		public void PatternChange(int namber)
+		public void PatternChange(int imageIndex)
 		{
 			int num4;
 			int num3;
 			int num2;
 			// The pattern is copied first, so the image in the list is never recoloured. The index
 			// must be within the list.
-			Bitmap bitmap = new Bitmap(this.imagePatList.Images[namber]);
+			Bitmap bitmap = new Bitmap(this.imagePatList.Images[imageIndex]);
 			Bitmap image = new Bitmap(bitmap);
 			// Every pixel is mapped to one of the two panel colours, so only two tones remain.
 			for (int i = 0; i < bitmap.Height; i++)
@@ -162,7 +162,7 @@ namespace Pouch
 			this.picUpMoveButton.BackColor = Color.Transparent;
 			this.picLeftMoveButton.BackColor = Color.Transparent;
 			this.picRightMoveButton.BackColor = Color.Transparent;
-			this.picDownMovrButton.BackColor = Color.Transparent;
+			this.picDownMoveButton.BackColor = Color.Transparent;
 		}
 
 		public void StrMoveButtonReset()

@@ -78,13 +78,13 @@ namespace Pouch
             this.patternImgBox = new System.Windows.Forms.PictureBox();
             this.textureImgBox = new System.Windows.Forms.PictureBox();
             this.picTabPage = new System.Windows.Forms.TabPage();
-            this.picRadioButton = new System.Windows.Forms.CheckBox();
+            this.picCheckBox = new System.Windows.Forms.CheckBox();
             this.pictureLoadButton = new System.Windows.Forms.Button();
             this.label5 = new System.Windows.Forms.Label();
             this.pictureImgBox = new System.Windows.Forms.PictureBox();
             this.FRPictureBox = new System.Windows.Forms.PictureBox();
-            this.ratioCheckBox1 = new System.Windows.Forms.RadioButton();
-            this.ratioCheckBox2 = new System.Windows.Forms.RadioButton();
+            this.keepRatioRadioButton = new System.Windows.Forms.RadioButton();
+            this.stretchRadioButton = new System.Windows.Forms.RadioButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.picRegularButton = new System.Windows.Forms.Button();
             this.picLeftButton = new System.Windows.Forms.Button();
@@ -100,15 +100,15 @@ namespace Pouch
             this.picLeftMoveButton = new System.Windows.Forms.Button();
             this.picCenterMoveButton = new System.Windows.Forms.Button();
             this.picRightMoveButton = new System.Windows.Forms.Button();
-            this.picDownMovrButton = new System.Windows.Forms.Button();
+            this.picDownMoveButton = new System.Windows.Forms.Button();
             this.nosiCheck = new System.Windows.Forms.CheckBox();
             this.nosiList = new System.Windows.Forms.CheckedListBox();
             this.mizuhikiCheck = new System.Windows.Forms.CheckBox();
             this.mizuhikiList = new System.Windows.Forms.CheckedListBox();
-            this.lightningCheck = new System.Windows.Forms.CheckBox();
-            this.button11 = new System.Windows.Forms.Button();
-            this.lightningLabel = new System.Windows.Forms.Label();
-            this.button10 = new System.Windows.Forms.Button();
+            this.lighteningCheck = new System.Windows.Forms.CheckBox();
+            this.lighteningDownButton = new System.Windows.Forms.Button();
+            this.lighteningLabel = new System.Windows.Forms.Label();
+            this.lighteningUpButton = new System.Windows.Forms.Button();
             this.strInTabPage = new System.Windows.Forms.TabPage();
             this.strCheckBox = new System.Windows.Forms.CheckBox();
             this.textBox = new System.Windows.Forms.TextBox();
@@ -145,7 +145,7 @@ namespace Pouch
             this.groupBox5 = new System.Windows.Forms.GroupBox();
             this.shadowCheckBox = new System.Windows.Forms.CheckBox();
             this.shadowColorPanel = new System.Windows.Forms.Panel();
-            this.shdowColorButton = new System.Windows.Forms.Button();
+            this.shadowColorButton = new System.Windows.Forms.Button();
             this.label35 = new System.Windows.Forms.Label();
             this.shadowNumeric = new System.Windows.Forms.NumericUpDown();
             this.printDialog = new System.Windows.Forms.PrintDialog();
@@ -623,31 +623,31 @@ namespace Pouch
             //
             // picTabPage
             //
-            this.picTabPage.Controls.Add(this.picRadioButton);
+            this.picTabPage.Controls.Add(this.picCheckBox);
             this.picTabPage.Controls.Add(this.pictureLoadButton);
             this.picTabPage.Controls.Add(this.label5);
             this.picTabPage.Controls.Add(this.pictureImgBox);
             this.picTabPage.Controls.Add(this.FRPictureBox);
-            this.picTabPage.Controls.Add(this.ratioCheckBox1);
-            this.picTabPage.Controls.Add(this.ratioCheckBox2);
+            this.picTabPage.Controls.Add(this.keepRatioRadioButton);
+            this.picTabPage.Controls.Add(this.stretchRadioButton);
             this.picTabPage.Controls.Add(this.groupBox2);
             this.picTabPage.Controls.Add(this.groupBox3);
             this.picTabPage.Controls.Add(this.nosiCheck);
             this.picTabPage.Controls.Add(this.nosiList);
             this.picTabPage.Controls.Add(this.mizuhikiCheck);
             this.picTabPage.Controls.Add(this.mizuhikiList);
-            this.picTabPage.Controls.Add(this.lightningCheck);
-            this.picTabPage.Controls.Add(this.button11);
-            this.picTabPage.Controls.Add(this.lightningLabel);
-            this.picTabPage.Controls.Add(this.button10);
+            this.picTabPage.Controls.Add(this.lighteningCheck);
+            this.picTabPage.Controls.Add(this.lighteningDownButton);
+            this.picTabPage.Controls.Add(this.lighteningLabel);
+            this.picTabPage.Controls.Add(this.lighteningUpButton);
             this.picTabPage.Name = "picTabPage";
             this.picTabPage.Text = "画像・飾り";
             this.picTabPage.UseVisualStyleBackColor = true;
-            this.picRadioButton.AutoSize = true;
-            this.picRadioButton.Location = new System.Drawing.Point(8, 10);
-            this.picRadioButton.Name = "picRadioButton";
-            this.picRadioButton.Text = "画像を入れる";
-            this.picRadioButton.Click += new System.EventHandler(this.picRadioButton_Click);
+            this.picCheckBox.AutoSize = true;
+            this.picCheckBox.Location = new System.Drawing.Point(8, 10);
+            this.picCheckBox.Name = "picCheckBox";
+            this.picCheckBox.Text = "画像を入れる";
+            this.picCheckBox.Click += new System.EventHandler(this.picCheckBox_Click);
             this.pictureLoadButton.Enabled = false;
             this.pictureLoadButton.Location = new System.Drawing.Point(130, 6);
             this.pictureLoadButton.Name = "pictureLoadButton";
@@ -671,20 +671,20 @@ namespace Pouch
             this.FRPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.FRPictureBox.TabStop = false;
             this.FRPictureBox.Visible = false;
-            this.ratioCheckBox1.AutoSize = true;
-            this.ratioCheckBox1.Checked = true;
-            this.ratioCheckBox1.Enabled = false;
-            this.ratioCheckBox1.Location = new System.Drawing.Point(116, 80);
-            this.ratioCheckBox1.Name = "ratioCheckBox1";
-            this.ratioCheckBox1.TabStop = true;
-            this.ratioCheckBox1.Text = "縦横比を保つ";
-            this.ratioCheckBox1.CheckedChanged += new System.EventHandler(this.RatioCheckBox1_CheckedChanged);
-            this.ratioCheckBox2.AutoSize = true;
-            this.ratioCheckBox2.Enabled = false;
-            this.ratioCheckBox2.Location = new System.Drawing.Point(116, 104);
-            this.ratioCheckBox2.Name = "ratioCheckBox2";
-            this.ratioCheckBox2.Text = "引き伸ばす";
-            this.ratioCheckBox2.CheckedChanged += new System.EventHandler(this.RatioCheckBox2_CheckedChanged);
+            this.keepRatioRadioButton.AutoSize = true;
+            this.keepRatioRadioButton.Checked = true;
+            this.keepRatioRadioButton.Enabled = false;
+            this.keepRatioRadioButton.Location = new System.Drawing.Point(116, 80);
+            this.keepRatioRadioButton.Name = "keepRatioRadioButton";
+            this.keepRatioRadioButton.TabStop = true;
+            this.keepRatioRadioButton.Text = "縦横比を保つ";
+            this.keepRatioRadioButton.CheckedChanged += new System.EventHandler(this.KeepRatioRadioButton_CheckedChanged);
+            this.stretchRadioButton.AutoSize = true;
+            this.stretchRadioButton.Enabled = false;
+            this.stretchRadioButton.Location = new System.Drawing.Point(116, 104);
+            this.stretchRadioButton.Name = "stretchRadioButton";
+            this.stretchRadioButton.Text = "引き伸ばす";
+            this.stretchRadioButton.CheckedChanged += new System.EventHandler(this.StretchRadioButton_CheckedChanged);
             //
             // groupBox2 (rotation)
             //
@@ -754,14 +754,14 @@ namespace Pouch
             this.groupBox3.Controls.Add(this.picLeftMoveButton);
             this.groupBox3.Controls.Add(this.picCenterMoveButton);
             this.groupBox3.Controls.Add(this.picRightMoveButton);
-            this.groupBox3.Controls.Add(this.picDownMovrButton);
+            this.groupBox3.Controls.Add(this.picDownMoveButton);
             this.groupBox3.Enabled = false;
             this.groupBox3.Location = new System.Drawing.Point(4, 232);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(304, 100);
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "画像の位置";
-            InitializeMoveButtons(this.picUpMoveButton, this.picLeftMoveButton, this.picCenterMoveButton, this.picRightMoveButton, this.picDownMovrButton);
+            InitializeMoveButtons(this.picUpMoveButton, this.picLeftMoveButton, this.picCenterMoveButton, this.picRightMoveButton, this.picDownMoveButton);
             this.picUpMoveButton.Name = "picUpMoveButton";
             this.picUpMoveButton.Click += new System.EventHandler(this.PicUpMoveButton_Click);
             this.picLeftMoveButton.Name = "picLeftMoveButton";
@@ -770,8 +770,8 @@ namespace Pouch
             this.picCenterMoveButton.Click += new System.EventHandler(this.PicCenterMoveButton_Click);
             this.picRightMoveButton.Name = "picRightMoveButton";
             this.picRightMoveButton.Click += new System.EventHandler(this.PicRightMoveButton_Click);
-            this.picDownMovrButton.Name = "picDownMovrButton";
-            this.picDownMovrButton.Click += new System.EventHandler(this.PicDownMovrButton_Click);
+            this.picDownMoveButton.Name = "picDownMoveButton";
+            this.picDownMoveButton.Click += new System.EventHandler(this.PicDownMoveButton_Click);
             //
             // のし・水引・明るさ
             //
@@ -798,29 +798,29 @@ namespace Pouch
             this.mizuhikiList.Name = "mizuhikiList";
             this.mizuhikiList.Size = new System.Drawing.Size(120, 124);
             this.mizuhikiList.Click += new System.EventHandler(this.MizuhikiList_Click);
-            this.lightningCheck.AutoSize = true;
-            this.lightningCheck.Location = new System.Drawing.Point(8, 420);
-            this.lightningCheck.Name = "lightningCheck";
-            this.lightningCheck.Text = "明るくする";
-            this.lightningCheck.Click += new System.EventHandler(this.lightningCheck_Click);
-            this.button11.Location = new System.Drawing.Point(8, 444);
-            this.button11.Name = "button11";
-            this.button11.Size = new System.Drawing.Size(24, 24);
-            this.button11.Text = "◀";
-            this.toolTip.SetToolTip(this.button11, "暗く");
-            this.button11.Click += new System.EventHandler(this.Button11_Click);
-            this.lightningLabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lightningLabel.ImageIndex = 0;
-            this.lightningLabel.ImageList = this.horizoImageList;
-            this.lightningLabel.Location = new System.Drawing.Point(34, 444);
-            this.lightningLabel.Name = "lightningLabel";
-            this.lightningLabel.Size = new System.Drawing.Size(62, 24);
-            this.button10.Location = new System.Drawing.Point(98, 444);
-            this.button10.Name = "button10";
-            this.button10.Size = new System.Drawing.Size(24, 24);
-            this.button10.Text = "▶";
-            this.toolTip.SetToolTip(this.button10, "明るく");
-            this.button10.Click += new System.EventHandler(this.Button10_Click);
+            this.lighteningCheck.AutoSize = true;
+            this.lighteningCheck.Location = new System.Drawing.Point(8, 420);
+            this.lighteningCheck.Name = "lighteningCheck";
+            this.lighteningCheck.Text = "明るくする";
+            this.lighteningCheck.Click += new System.EventHandler(this.lighteningCheck_Click);
+            this.lighteningDownButton.Location = new System.Drawing.Point(8, 444);
+            this.lighteningDownButton.Name = "lighteningDownButton";
+            this.lighteningDownButton.Size = new System.Drawing.Size(24, 24);
+            this.lighteningDownButton.Text = "◀";
+            this.toolTip.SetToolTip(this.lighteningDownButton, "暗く");
+            this.lighteningDownButton.Click += new System.EventHandler(this.LighteningDownButton_Click);
+            this.lighteningLabel.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lighteningLabel.ImageIndex = 0;
+            this.lighteningLabel.ImageList = this.horizoImageList;
+            this.lighteningLabel.Location = new System.Drawing.Point(34, 444);
+            this.lighteningLabel.Name = "lighteningLabel";
+            this.lighteningLabel.Size = new System.Drawing.Size(62, 24);
+            this.lighteningUpButton.Location = new System.Drawing.Point(98, 444);
+            this.lighteningUpButton.Name = "lighteningUpButton";
+            this.lighteningUpButton.Size = new System.Drawing.Size(24, 24);
+            this.lighteningUpButton.Text = "▶";
+            this.toolTip.SetToolTip(this.lighteningUpButton, "明るく");
+            this.lighteningUpButton.Click += new System.EventHandler(this.LighteningUpButton_Click);
             //
             // strInTabPage
             //
@@ -1019,7 +1019,7 @@ namespace Pouch
             //
             this.groupBox5.Controls.Add(this.shadowCheckBox);
             this.groupBox5.Controls.Add(this.shadowColorPanel);
-            this.groupBox5.Controls.Add(this.shdowColorButton);
+            this.groupBox5.Controls.Add(this.shadowColorButton);
             this.groupBox5.Controls.Add(this.label35);
             this.groupBox5.Controls.Add(this.shadowNumeric);
             this.groupBox5.Location = new System.Drawing.Point(4, 360);
@@ -1038,12 +1038,12 @@ namespace Pouch
             this.shadowColorPanel.Location = new System.Drawing.Point(80, 22);
             this.shadowColorPanel.Name = "shadowColorPanel";
             this.shadowColorPanel.Size = new System.Drawing.Size(20, 20);
-            this.shdowColorButton.Enabled = false;
-            this.shdowColorButton.Location = new System.Drawing.Point(104, 19);
-            this.shdowColorButton.Name = "shdowColorButton";
-            this.shdowColorButton.Size = new System.Drawing.Size(50, 24);
-            this.shdowColorButton.Text = "色";
-            this.shdowColorButton.Click += new System.EventHandler(this.ShdowColorButton_Click);
+            this.shadowColorButton.Enabled = false;
+            this.shadowColorButton.Location = new System.Drawing.Point(104, 19);
+            this.shadowColorButton.Name = "shadowColorButton";
+            this.shadowColorButton.Size = new System.Drawing.Size(50, 24);
+            this.shadowColorButton.Text = "色";
+            this.shadowColorButton.Click += new System.EventHandler(this.ShadowColorButton_Click);
             this.label35.AutoSize = true;
             this.label35.Location = new System.Drawing.Point(166, 24);
             this.label35.Name = "label35";

@@ -341,12 +341,12 @@ namespace Pouch
             }
 
             //白の半透明で明るくする
-            if (frontData.lightningEnabled)
+            if (frontData.lighteningEnabled)
             {
                 Color lightColor = Color.FromArgb((int)whiteColor_A, 255, 255, 255);
                 // Degree 4 is fully opaque white and hides everything drawn under it. Other
                 // degrees use the alpha in whiteColor_A.
-                if (frontData.lightningDegree == 4)
+                if (frontData.lighteningDegree == 4)
                 {
                     lightColor = Color.FromArgb(255, 255, 255);
                 }

@@ -128,8 +128,8 @@ namespace Pouch
                     frontData.nosiType = br.ReadInt32();
                     frontData.mizuhikiEnabled = br.ReadBoolean();
                     frontData.mizuhikiType = br.ReadInt32();
-                    frontData.lightningEnabled = br.ReadBoolean();
-                    frontData.lightningDegree = br.ReadInt32();
+                    frontData.lighteningEnabled = br.ReadBoolean();
+                    frontData.lighteningDegree = br.ReadInt32();
 
                     // The font is built in its own try block, so a family name or size that this
                     // machine cannot use shows the incompatibility message and resets the data.
@@ -285,8 +285,8 @@ namespace Pouch
                         FRPictureBox.Image = PImg;
 
                         pictureLoadButton.Enabled = true;
-                        ratioCheckBox1.Enabled = true;
-                        ratioCheckBox2.Enabled = true;
+                        keepRatioRadioButton.Enabled = true;
+                        stretchRadioButton.Enabled = true;
                         groupBox2.Enabled = true;
                         groupBox3.Enabled = true;
                     }
@@ -331,14 +331,14 @@ namespace Pouch
                 nosiList.SetItemChecked(frontData.nosiType, true);
                 mizuhikiList.SetItemChecked(frontData.mizuhikiType, true);
 
-                if (frontData.lightningEnabled == true)
+                if (frontData.lighteningEnabled == true)
                 {
-                    lightningCheck.Checked = true;
+                    lighteningCheck.Checked = true;
                 }
 
                 // SlideControl steps down by one from the value it is given, so one above the
                 // stored degree sets that degree, the label's image and whiteColor_A by its rule.
-                SlideControl(frontData.lightningDegree + 1, true);
+                SlideControl(frontData.lighteningDegree + 1, true);
 
                 // PattSizeFromTrackBar maps position p to the size 0.4 + 0.1 * p, so the position
                 // is (size - 0.4) * 10, rounded because 1.0 - 0.4 is not exactly 0.6 in float.
@@ -354,7 +354,7 @@ namespace Pouch
                     frameColorButton.Enabled = true;
                     lineSizeNumeric.Enabled = true;
                     shadowCheckBox.Enabled = true;
-                    shdowColorButton.Enabled = true;
+                    shadowColorButton.Enabled = true;
                     shadowNumeric.Enabled = true;
                     lineSizeNumeric.Enabled = true;
                     frontData.StrEnabled = true;
@@ -370,7 +370,7 @@ namespace Pouch
                     frameColorButton.Enabled = false;
                     lineSizeNumeric.Enabled = false;
                     shadowCheckBox.Enabled = false;
-                    shdowColorButton.Enabled = false;
+                    shadowColorButton.Enabled = false;
                     shadowNumeric.Enabled = false;
                     frontData.StrEnabled = false;
                     strLeftSpaceNumeric.Enabled = false;
@@ -482,7 +482,7 @@ namespace Pouch
         {
             // The preview always opens in portrait, and the label shows 縦 to match.
             printDialog.PrinterSettings.DefaultPageSettings.Landscape = false;
-            this.printForm.label10.Text = "縦";
+            this.printForm.orientationValueLabel.Text = "縦";
 
             // The number of copies is taken from the preview form both before and after the form
             // is shown. The value confirmed in the form is the one that reaches the print dialog.
@@ -660,9 +660,9 @@ namespace Pouch
         /// </summary>
         private void バージョン情報ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AboutBox davb = new AboutBox();
-            davb.ShowDialog();
-            davb.Dispose();
+            AboutBox aboutBox = new AboutBox();
+            aboutBox.ShowDialog();
+            aboutBox.Dispose();
             
         }
 
@@ -735,26 +735,26 @@ namespace Pouch
         /// <summary>
         /// 画像有効可チェックボックス
         /// </summary>
-        private void picRadioButton_Click(System.Object sender, EventArgs e)
+        private void picCheckBox_Click(System.Object sender, EventArgs e)
         {
-            // The data flag decides the new state. The radio button is set by hand each time so
+            // The data flag decides the new state. The check box is set by hand each time so
             // that a click can also switch it off.
             if (frontData.PicEnabled == false)
             {
-                picRadioButton.Checked = true;
+                picCheckBox.Checked = true;
                 pictureLoadButton.Enabled = true;
-                ratioCheckBox1.Enabled = true;
-                ratioCheckBox2.Enabled = true;
+                keepRatioRadioButton.Enabled = true;
+                stretchRadioButton.Enabled = true;
                 groupBox2.Enabled = true;
                 groupBox3.Enabled = true;
                 frontData.PicEnabled = true;
             }
             else
             {
-                picRadioButton.Checked = false;
+                picCheckBox.Checked = false;
                 pictureLoadButton.Enabled = false;
-                ratioCheckBox1.Enabled = false;
-                ratioCheckBox2.Enabled = false;
+                keepRatioRadioButton.Enabled = false;
+                stretchRadioButton.Enabled = false;
                 groupBox2.Enabled = false;
                 groupBox3.Enabled = false;
                 frontData.PicEnabled = false;
@@ -775,7 +775,7 @@ namespace Pouch
                 frameColorButton.Enabled = true;
                 lineSizeNumeric.Enabled = true;
                 shadowCheckBox.Enabled = true;
-                shdowColorButton.Enabled = true;
+                shadowColorButton.Enabled = true;
                 shadowNumeric.Enabled = true;
                 lineSizeNumeric.Enabled = true;
                 frontData.StrEnabled = true;
@@ -791,7 +791,7 @@ namespace Pouch
                 frameColorButton.Enabled = false;
                 lineSizeNumeric.Enabled = false;
                 shadowCheckBox.Enabled = false;
-                shdowColorButton.Enabled = false;
+                shadowColorButton.Enabled = false;
                 shadowNumeric.Enabled = false;
                 frontData.StrEnabled = false;
                 strLeftSpaceNumeric.Enabled = false;

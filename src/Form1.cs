@@ -79,11 +79,11 @@ namespace Pouch
         private CheckBox patternCheckBox;
         private PictureBox textureImgBox;
         private TabPage picTabPage;
-        private RadioButton ratioCheckBox2;
-        private RadioButton ratioCheckBox1;
-        private CheckBox picRadioButton;
+        private RadioButton stretchRadioButton;
+        private RadioButton keepRatioRadioButton;
+        private CheckBox picCheckBox;
         private GroupBox groupBox3;
-        private Button picDownMovrButton;
+        private Button picDownMoveButton;
         private Button picRightMoveButton;
         private Button picLeftMoveButton;
         private Button picCenterMoveButton;
@@ -122,7 +122,7 @@ namespace Pouch
         private Button frameColorButton;
         private GroupBox groupBox5;
         private Panel shadowColorPanel;
-        private Button shdowColorButton;
+        private Button shadowColorButton;
         private CheckBox shadowCheckBox;
 
         private Panel panel;
@@ -158,10 +158,10 @@ namespace Pouch
         private CheckedListBox nosiList;
         private ImageList nosiImageList;
         private ImageList mizuhikiImageList;
-        private CheckBox lightningCheck;
-        private Button button10;
-        private Button button11;
-        private Label lightningLabel;
+        private CheckBox lighteningCheck;
+        private Button lighteningUpButton;
+        private Button lighteningDownButton;
+        private Label lighteningLabel;
         private ImageList horizoImageList;
         private ToolTip toolTip;
         private ToolStripMenuItem 新規作成ToolStripMenuItem;
@@ -251,11 +251,11 @@ namespace Pouch
             nosiList.SetItemChecked(0, true);
             mizuhikiCheck.Checked = false;
             mizuhikiList.SetItemChecked(0, true);
-            lightningCheck.Checked = false;
+            lighteningCheck.Checked = false;
 
-            picRadioButton.Checked = false;
-            ratioCheckBox1.Checked = true;
-            ratioCheckBox2.Checked = false;
+            picCheckBox.Checked = false;
+            keepRatioRadioButton.Checked = true;
+            stretchRadioButton.Checked = false;
             PicRotateButtonSet(0, faceNo);
             strCheckBox.Checked = false;
             switchLabel.ImageIndex = 0;
@@ -358,9 +358,9 @@ namespace Pouch
             frontData.mizuhikiEnabled = false;
             frontData.mizuhikiType = 0;
 
-            frontData.lightningEnabled = false;
-            frontData.lightningDegree = 0;
-            lightningLabel.ImageIndex = 0;
+            frontData.lighteningEnabled = false;
+            frontData.lighteningDegree = 0;
+            lighteningLabel.ImageIndex = 0;
 
             // All four corners start at the origin until the pouch is drawn.
             frontData.LU = new PointF(0, 0);
@@ -487,7 +487,7 @@ namespace Pouch
             {
                 case 0: picCenterMoveButton.BackColor = Color.RosyBrown; break;     //中央に戻す
                 case 1: picUpMoveButton.BackColor = Color.RosyBrown; break;         //上に移動
-                case 2: picDownMovrButton.BackColor = Color.RosyBrown; break;       //下に移動
+                case 2: picDownMoveButton.BackColor = Color.RosyBrown; break;       //下に移動
                 case 3: picLeftMoveButton.BackColor = Color.RosyBrown; break;       //左に移動
                 case 4: picRightMoveButton.BackColor = Color.RosyBrown; break;      //右に移動
                 // An out-of-range number highlights the centre button but is still stored as

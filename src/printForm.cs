@@ -13,7 +13,7 @@ namespace Pouch
     {
         public PrintPreviewControl printPreviewControl;
         public NumericUpDown copiesNumericUpDown;
-        public Label label10;
+        public Label orientationValueLabel;
         private Label copiesLabel;
         private Label orientationLabel;
         private Button printButton;
@@ -54,7 +54,7 @@ namespace Pouch
             this.copiesLabel = new Label();
             this.copiesNumericUpDown = new NumericUpDown();
             this.orientationLabel = new Label();
-            this.label10 = new Label();
+            this.orientationValueLabel = new Label();
             this.printButton = new Button();
             this.cancelButton = new Button();
             ((System.ComponentModel.ISupportInitialize)(this.copiesNumericUpDown)).BeginInit();
@@ -68,7 +68,7 @@ namespace Pouch
             this.bottomPanel.Controls.Add(this.copiesLabel);
             this.bottomPanel.Controls.Add(this.copiesNumericUpDown);
             this.bottomPanel.Controls.Add(this.orientationLabel);
-            this.bottomPanel.Controls.Add(this.label10);
+            this.bottomPanel.Controls.Add(this.orientationValueLabel);
             this.bottomPanel.Controls.Add(this.printButton);
             this.bottomPanel.Controls.Add(this.cancelButton);
             this.bottomPanel.Dock = DockStyle.Bottom;
@@ -86,10 +86,10 @@ namespace Pouch
             this.orientationLabel.AutoSize = true;
             this.orientationLabel.Location = new Point(120, 13);
             this.orientationLabel.Text = "用紙の向き";
-            this.label10.AutoSize = true;
-            this.label10.Location = new Point(200, 13);
-            this.label10.Name = "label10";
-            this.label10.Text = "縦";
+            this.orientationValueLabel.AutoSize = true;
+            this.orientationValueLabel.Location = new Point(200, 13);
+            this.orientationValueLabel.Name = "orientationValueLabel";
+            this.orientationValueLabel.Text = "縦";
 
             this.printButton.DialogResult = DialogResult.OK;
             this.printButton.Location = new Point(290, 8);

@@ -37,27 +37,27 @@ public class DecorationTests
         Form1 form = Ui.Start();
         Ui.AnswerColor(form, Color.Black);
         Ui.Click(form, "colorSetButton");
-        Ui.Click(form, "lightningCheck");
-        Assert.True(form.frontData.lightningEnabled);
-        Label label = Ui.Get<Label>(form, "lightningLabel");
+        Ui.Click(form, "lighteningCheck");
+        Assert.True(form.frontData.lighteningEnabled);
+        Label label = Ui.Get<Label>(form, "lighteningLabel");
         // Each step up adds 64 to the white's alpha; level 4 stores 200 and draws opaque white.
         foreach (var (level, alpha) in new[] { (1, 64), (2, 128), (3, 192), (4, 200), (4, 200) })
         {
-            Ui.Click(form, "button10");
-            Assert.Equal(level + "/" + alpha + "/" + level, form.frontData.lightningDegree + "/" + Ui.Get<byte>(form, "whiteColor_A") + "/" + label.ImageIndex);
+            Ui.Click(form, "lighteningUpButton");
+            Assert.Equal(level + "/" + alpha + "/" + level, form.frontData.lighteningDegree + "/" + Ui.Get<byte>(form, "whiteColor_A") + "/" + label.ImageIndex);
         }
         Ui.Click(form, "drawButton");
         Assert.Equal(Color.White.ToArgb(), Ui.Pixel(form, 65f, 65f).ToArgb());
 
-        Ui.Click(form, "button11");
-        Ui.Click(form, "button11");
+        Ui.Click(form, "lighteningDownButton");
+        Ui.Click(form, "lighteningDownButton");
         Ui.Click(form, "drawButton");
         Assert.InRange(Ui.Pixel(form, 65f, 65f).R, 120, 136);
         for (int i = 0; i < 3; i++)
         {
-            Ui.Click(form, "button11");
+            Ui.Click(form, "lighteningDownButton");
         }
-        Assert.Equal(0, form.frontData.lightningDegree);
+        Assert.Equal(0, form.frontData.lighteningDegree);
         Assert.Equal(0, Ui.Get<byte>(form, "whiteColor_A"));
         form.Dispose();
     }

@@ -44,7 +44,7 @@ public class FileTests
         f.PicFileName = picture; f.PicPosition = 4; f.PicRotate = 2; f.PicRatio = false;
         f.StrFont = new Font("IPAGothic", 14f, FontStyle.Bold | FontStyle.Underline);
         f.Str = "寿"; f.StrPosition = 3; f.DifferencePoint = new PointF(2.5f, -3f); f.StrShadowDot = 2f;
-        f.GradeDirection = 2; f.nosiType = 1; f.mizuhikiType = 5; f.lightningDegree = 3;
+        f.GradeDirection = 2; f.nosiType = 1; f.mizuhikiType = 5; f.lighteningDegree = 3;
         string saved = Ui.TempFile("round.pbg");
         Save(form, saved);
         string[] before = Snapshot(form);
@@ -104,10 +104,10 @@ public class FileTests
             Form1 form = Ui.Start();
             Ui.AnswerColor(form, Color.Black);
             Ui.Click(form, "colorSetButton");
-            Ui.Click(form, "lightningCheck");
+            Ui.Click(form, "lighteningCheck");
             for (int i = 0; i < level; i++)
             {
-                Ui.Click(form, "button10");
+                Ui.Click(form, "lighteningUpButton");
             }
             Ui.Click(form, "drawButton");
             int lightened = Ui.Pixel(form, 65f, 65f).ToArgb();

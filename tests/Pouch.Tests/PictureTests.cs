@@ -27,7 +27,7 @@ public class PictureTests
     static Form1 StartWithPicture()
     {
         Form1 form = Ui.Start();
-        Ui.Click(form, "picRadioButton");
+        Ui.Click(form, "picCheckBox");
         Assert.True(Ui.Get<Button>(form, "pictureLoadButton").Enabled);
         string path = RedBluePicture();
         Ui.AnswerFile(form, "picOpenFileDialog", path);
@@ -95,11 +95,11 @@ public class PictureTests
         Ui.Click(form, "picRegularButton");
         Ui.Click(form, "picUpMoveButton");
         Assert.True(Red(at(40f, 17f)) && White(at(40f, 113f)));
-        Ui.Click(form, "picDownMovrButton");
+        Ui.Click(form, "picDownMoveButton");
         Assert.True(White(at(40f, 17f)) && Red(at(40f, 113f)));
 
         // Stretched, it covers the whole front.
-        Ui.Get<RadioButton>(form, "ratioCheckBox2").Checked = true;
+        Ui.Get<RadioButton>(form, "stretchRadioButton").Checked = true;
         Assert.False(form.frontData.PicRatio);
         Assert.True(Red(at(34f, 17f)) && Blue(at(96f, 113f)));
         form.Dispose();

@@ -31,7 +31,7 @@ public class PrintHelpTests
         Ui.WhenShown(Ui.DialogOf(form, "printDialog"), shown => Ui.Get<Button>(printDialog, "accept_button").PerformClick());
         Ui.Click(form, "印刷プレビューToolStripMenuItem");
 
-        Assert.Equal("縦", preview.label10.Text);
+        Assert.Equal("縦", preview.orientationValueLabel.Text);
         Assert.Same(document, preview.printPreviewControl.Document);
         Assert.Equal(2, printDialog.PrinterSettings.Copies);
         Assert.Equal("1/1", previewed + "/" + printed);

@@ -70,7 +70,7 @@ public class TextTests
         // Beyond the frame, which would hide a shadow within its width.
         Ui.Get<NumericUpDown>(form, "shadowNumeric").Value = 2;
         Ui.AnswerColor(form, Color.Lime);
-        Ui.Click(form, "shdowColorButton");
+        Ui.Click(form, "shadowColorButton");
         Ui.Click(form, "drawButton");
         Assert.True(form.frontData.StrHV && !form.frontData.StrRotate);
         Assert.True(Ui.AnyPixel(form, 32.5f, 15f, 97.5f, 45f, c => c.B > 200 && c.R < 50 && c.G < 50));
