@@ -1,9 +1,6 @@
 using System;
 using System.IO;
 using System.Drawing;
-using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
-using System.Drawing.Printing;
 using System.Windows.Forms;
 
 namespace Pouch
@@ -375,12 +372,12 @@ namespace Pouch
 		}
 
 		/// <summary>
-		/// The limit 12 matches the last case in PattSizeFromTrackBar. Changing the value raises
-		/// the bar's own event, and these buttons do not refresh the design themselves.
+		/// The bar's maximum, 12, matches the last case in PattSizeFromTrackBar. Changing the value
+		/// raises the bar's own event, and these buttons do not refresh the design themselves.
 		/// </summary>
 		private void UpButton_Click(object sender, System.EventArgs e)
 		{
-			if(pattSizeBar.Value < 12)
+			if(pattSizeBar.Value < pattSizeBar.Maximum)
 			{
 				pattSizeBar.Value++;
 			}

@@ -1,9 +1,6 @@
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 
 namespace Pouch
 {
@@ -34,7 +31,6 @@ namespace Pouch
 			{
 				if (File.Exists(this.frontData.PicFileName))
 				{
-					Bitmap bitmap2 = new Bitmap(this.frontData.PicFileName);
 					// The file is loaded into the face preview only when the picture option is on.
 					if (this.picCheckBox.Checked)
 					{
@@ -76,7 +72,6 @@ namespace Pouch
 			}
 
 			this.fontNameBox.Text = this.frontData.StrFont.Name;
-			FontStyle style = this.frontData.StrFont.Style;
 			this.fontSizeBox.Text = this.frontData.StrFont.Size.ToString();
 			// The dialog takes the saved font and colour, so it opens showing the current
 			// settings.
@@ -115,9 +110,6 @@ namespace Pouch
 		}
 		public void PatternChange(int imageIndex)
 		{
-			int num4;
-			int num3;
-			int num2;
 			// The pattern is copied first, so the image in the list is never recoloured. The index
 			// must be within the list.
 			Bitmap bitmap = new Bitmap(this.imagePatList.Images[imageIndex]);
@@ -128,13 +120,10 @@ namespace Pouch
 				for (int j = 0; j < bitmap.Width; j++)
 				{
 					Color pixel = bitmap.GetPixel(j, i);
-					num4 = (int)pixel.R;
-					num3 = (int)pixel.G;
-					num2 = (int)pixel.B;
 					// A pixel counts as the light tone when at least two of its channels exceed
 					// 252. For example, (255,255,0) takes colour 1, while (255,0,0) takes colour
 					// 2.
-					if (num4 > 252 && num3 > 252 || num4 > 252 && num2 > 252 || num3 > 252 && num2 > 252)
+					if (pixel.R > 252 && pixel.G > 252 || pixel.R > 252 && pixel.B > 252 || pixel.G > 252 && pixel.B > 252)
 					{
 						image.SetPixel(j, i, this.patternColor1Panel.BackColor);
 					}
@@ -180,9 +169,9 @@ namespace Pouch
 			// starts below.
 			Form1.SetCapture(this.toolPanel.Handle);
 			Form1.ReleaseCapture();
-			// 274 is WM_SYSCOMMAND and 61458 is SC_MOVE combined with the caption hit-test, so
-			// Windows drags the tool panel as if by its title bar.
-			Form1.SendMessage(this.toolPanel.Handle, 274, 61458, 0);
+			// 61458 is SC_MOVE combined with the caption hit-test, so Windows drags the tool panel
+			// as if by its title bar.
+			Form1.SendMessage(this.toolPanel.Handle, WM_SYSCOMMAND, 61458, 0);
 		}
 	}
 }

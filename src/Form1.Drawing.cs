@@ -343,7 +343,7 @@ namespace Pouch
             //白の半透明で明るくする
             if (frontData.lighteningEnabled)
             {
-                Color lightColor = Color.FromArgb((int)whiteColor_A, 255, 255, 255);
+                Color lightColor = Color.FromArgb(whiteColor_A, 255, 255, 255);
                 // Degree 4 is fully opaque white and hides everything drawn under it. Other
                 // degrees use the alpha in whiteColor_A.
                 if (frontData.lighteningDegree == 4)
@@ -378,9 +378,9 @@ namespace Pouch
                 {
                     frontData.Str = " ";
                 }
-                Color strColor = Color.FromArgb((int)frontData.StrColorPanel_R, (int)frontData.StrColorPanel_G, (int)frontData.StrColorPanel_B);
-                Color frameColor = Color.FromArgb((int)frontData.StrFrameColorPanel_R, (int)frontData.StrFrameColorPanel_G, (int)frontData.StrFrameColorPanel_B);
-                Color shadowColor = Color.FromArgb((int)frontData.StrShadowColorPanel_R, (int)frontData.StrShadowColorPanel_G, (int)frontData.StrShadowColorPanel_B);
+                Color strColor = Color.FromArgb(frontData.StrColorPanel_R, frontData.StrColorPanel_G, frontData.StrColorPanel_B);
+                Color frameColor = Color.FromArgb(frontData.StrFrameColorPanel_R, frontData.StrFrameColorPanel_G, frontData.StrFrameColorPanel_B);
+                Color shadowColor = Color.FromArgb(frontData.StrShadowColorPanel_R, frontData.StrShadowColorPanel_G, frontData.StrShadowColorPanel_B);
                 Brush strBrush = new SolidBrush(strColor);
                 Brush shadowBrush = new SolidBrush(shadowColor);
                 Brush frameBrush = new SolidBrush(frameColor);

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
 using System.Drawing.Printing;
-using System.Drawing.Drawing2D;
 using System.Diagnostics;
-using System.Threading; 
 
 namespace Pouch
 {
@@ -21,7 +19,6 @@ namespace Pouch
         /// </summary>
         public void OpenData()
         {
-            int c;
             FileStream fs = null;
             BinaryReader br = null;
 
@@ -205,7 +202,7 @@ namespace Pouch
                             frontData.StrFont = new Font(strFontFam, strFontSize, FontStyle.Bold | FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout);
                         }
                     }
-                    catch (Exception exc)
+                    catch (Exception)
                     {
                         MessageBox.Show("ポチ袋データーの互換性がありません。\n読込を中止します。",
                             "警告");
@@ -244,7 +241,7 @@ namespace Pouch
                                                             pouchData.lineColorPanel_G,
                                                             pouchData.lineColorPanel_B);
                 }
-                catch (IOException exc)
+                catch (IOException)
                 {
                     MessageBox.Show("ポチ袋データーの互換性がありません。\n読込を中止します。",
                         "警告");
@@ -265,7 +262,7 @@ namespace Pouch
                                                             pouchData.bendLineColorPanel_G,
                                                             pouchData.bendLineColorPanel_B);
                 }
-                catch (IOException exc)
+                catch (IOException)
                 {
                     MessageBox.Show("ポチ袋データーの互換性がありません。\n読込を中止します。",
                         "警告");
@@ -280,9 +277,7 @@ namespace Pouch
                 {
                     try
                     {
-                        Bitmap PImg = new Bitmap(frontData.PicFileName);
-
-                        FRPictureBox.Image = PImg;
+                        FRPictureBox.Image = new Bitmap(frontData.PicFileName);
 
                         pictureLoadButton.Enabled = true;
                         keepRatioRadioButton.Enabled = true;
@@ -290,7 +285,7 @@ namespace Pouch
                         groupBox2.Enabled = true;
                         groupBox3.Enabled = true;
                     }
-                    catch (Exception exp)
+                    catch (Exception)
                     {
                         MessageBox.Show("画像の読み込みに失敗しました", "警告");
                         frontData.PicEnabled = false;
@@ -307,14 +302,12 @@ namespace Pouch
 
                 if ((pouchData.patternNo > 99) && (pouchData.patternNo < 200))
                 {
-                    c = pouchData.patternNo - 100;
-                    this.patternListBox2.Items[c].Selected = true;
+                    this.patternListBox2.Items[pouchData.patternNo - 100].Selected = true;
                 }
 
                 if (pouchData.patternNo > 199)
                 {
-                    c = pouchData.patternNo - 200;
-                    this.patternListBox3.Items[c].Selected = true;
+                    this.patternListBox3.Items[pouchData.patternNo - 200].Selected = true;
                 }
 
                 if (frontData.nosiEnabled == true)
@@ -832,7 +825,7 @@ namespace Pouch
                 {
                     bmp.Save(picSaveFileDialog.FileName);
                 }
-                catch (Exception exc)
+                catch (Exception)
                 {
                     MessageBox.Show("画像の保存に失敗しました", "警告");
                 }
@@ -912,9 +905,7 @@ namespace Pouch
         private void shadowNumeric_ValueChanged(object sender, EventArgs e)
         {
             // The value is stored with its fraction as the shadow amount, as the frame size is.
-            float value = (float)shadowNumeric.Value;
-
-            frontData.StrShadowDot = value;
+            frontData.StrShadowDot = (float)shadowNumeric.Value;
         }
 
 

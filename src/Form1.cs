@@ -2,9 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using System.IO.Pipes;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -391,27 +389,26 @@ namespace Pouch
             // The resolution must stay at 100 dpi for the pixel-based printable-area rectangle
             // below to line up with the millimetre drawing.
             bitmap.SetResolution(100, 100);
-            Pen blackPen = new Pen(Color.RoyalBlue, 0.1f);
-            blackPen.DashStyle = DashStyle.DashDot;
+            Pen bluePen = new Pen(Color.RoyalBlue, 0.1f);
+            bluePen.DashStyle = DashStyle.DashDot;
             Pen redPen = new Pen(Color.Red, 0.1f);
-            Brush whiteBrush = (Brush)new SolidBrush(Color.White);
-            Graphics g = Graphics.FromImage((Image)bitmap);
+            Brush whiteBrush = new SolidBrush(Color.White);
+            Graphics g = Graphics.FromImage(bitmap);
             g.PageUnit = GraphicsUnit.Millimeter;
             g.PageScale = 1f;
 
             // With the resolution fixed at 100 dpi, this is the bitmap width times 100/25.4, and
             // it sets how many 1 mm grid steps the loop below draws.
-            float imageWidth2 = (float)bitmap.Width * g.DpiX / 25.4f;
-            float imageHeight2 = (float)bitmap.Height * g.DpiY / 25.4f;
+            float imageWidth = bitmap.Width * g.DpiX / 25.4f;
+            float imageHeight = bitmap.Height * g.DpiY / 25.4f;
 
-            g.FillRectangle(whiteBrush, 0, 0, imageWidth2, imageHeight2);
+            g.FillRectangle(whiteBrush, 0, 0, imageWidth, imageHeight);
             //座標
             if (グリッド表示ToolStripMenuItem.Checked)
             {
-                int dot = 0;
-                // One pass per millimetre; dot always equals i, so each pass draws one vertical
-                // and one horizontal line at the same distance from the origin.
-                for (int i = 0; i < imageWidth2 ; i++)
+                // One pass per millimetre: each pass draws one vertical and one horizontal line
+                // at the same distance i from the origin.
+                for (int i = 0; i < imageWidth ; i++)
                 {
                     Pen pen;
                     if (i % 5 == 0) 
@@ -426,17 +423,16 @@ namespace Pouch
 
                     // The extra 100 mm lets the vertical lines run past the bottom of the bitmap,
                     // so no strip is left ungridded.
-                    g.DrawLine(pen, i, 0, i, imageHeight2 +100);
+                    g.DrawLine(pen, i, 0, i, imageHeight +100);
                     // bitmap.Width is a pixel count used here as a length in millimetres, which is
                     // far wider than the bitmap, so each line reaches the right edge.
-                    g.DrawLine(pen, 0, dot, bitmap.Width, dot);
+                    g.DrawLine(pen, 0, i, bitmap.Width, i);
                     pen.Dispose();
-                    dot++;
                 }
             }
 
             //辺
-            g.DrawRectangle(blackPen, 0, 0, wp, hp);
+            g.DrawRectangle(bluePen, 0, 0, wp, hp);
             // PrintableArea is given in hundredths of an inch; at the 100 dpi set above, one
             // hundredth of an inch is one pixel, so switching to Pixel draws that rectangle at its
             // true size.
@@ -444,10 +440,10 @@ namespace Pouch
             //印刷可能領域
             g.DrawRectangles(redPen, new RectangleF[] { printDocument.DefaultPageSettings.PrintableArea });
             Image gridImage = DrawShowBox.BackgroundImage;
-            DrawShowBox.BackgroundImage = (Image)bitmap;
+            DrawShowBox.BackgroundImage = bitmap;
             gridImage?.Dispose();
             g.Dispose();
-            blackPen.Dispose(); redPen.Dispose(); whiteBrush.Dispose();
+            bluePen.Dispose(); redPen.Dispose(); whiteBrush.Dispose();
         }
 
         /// <summary>
@@ -502,14 +498,13 @@ namespace Pouch
         /// </summary>
         private void PicRotateButtonSet(int number, Face face)
         {
-            Bitmap bitmap = new Bitmap(96, 96);
             Graphics g = this.CreateGraphics();
             frontData.PicRotate = number;
             // DrawImage in the cases below reads pictureImgBox.Image, so it must hold the
             // unrotated source before the switch.
             pictureImgBox.Image = FRPictureBox.Image;
 
-            bitmap = new Bitmap(FRPictureBox.Image);
+            Bitmap bitmap = new Bitmap(FRPictureBox.Image);
             PicRotateButtonReset();
             switch (number)
             {
@@ -523,7 +518,7 @@ namespace Pouch
                     // A 90 degree turn swaps width and height, for example 96x64 becomes 64x96.
                     bitmap = new Bitmap(bitmap.Height, bitmap.Width);
                     g.Dispose();
-                    g = Graphics.FromImage((Image)bitmap);
+                    g = Graphics.FromImage(bitmap);
                     // The source's upper-left, upper-right and lower-left corners go to the
                     // bottom-left, top-left and bottom-right, so the top edge becomes the left
                     // edge and the picture turns 90 degrees anticlockwise.
@@ -534,7 +529,7 @@ namespace Pouch
                     ArrowPicImg.Image = imageList32.Images[2];
                     bitmap = new Bitmap(bitmap.Height, bitmap.Width);
                     g.Dispose();
-                    g = Graphics.FromImage((Image)bitmap);
+                    g = Graphics.FromImage(bitmap);
                     // Here the top edge becomes the right edge, so the picture turns 90 degrees
                     // clockwise.
                     g.DrawImage(pictureImgBox.Image, new Point[] { new Point(bitmap.Width, 0), new Point(bitmap.Width, bitmap.Height), new Point(0, 0) });
@@ -546,7 +541,7 @@ namespace Pouch
                     // nothing of the upright copy shows through a transparent picture.
                     bitmap = new Bitmap(bitmap.Width, bitmap.Height);
                     g.Dispose();
-                    g = Graphics.FromImage((Image)bitmap);
+                    g = Graphics.FromImage(bitmap);
                     // The upper-left corner goes to the bottom-right and the upper-right to the
                     // bottom-left, which is a 180 degree turn.
                     g.DrawImage(pictureImgBox.Image, new Point[] { new Point(bitmap.Width, bitmap.Height), new Point(0, bitmap.Height), new Point(bitmap.Width, 0) });
@@ -558,7 +553,7 @@ namespace Pouch
             }
 
             // For any number outside 1 to 3 this shows an unrotated copy of the source.
-            pictureImgBox.Image = (Image)bitmap;
+            pictureImgBox.Image = bitmap;
             g.Dispose();
         }
 
